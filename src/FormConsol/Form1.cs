@@ -258,6 +258,84 @@ namespace Consol {
         private void backgroundConnect_DoWork(object sender, DoWorkEventArgs e) {
             e.Result = StationConnect();
         }
+        private void toolStripMenuItemCOM_Click(object sender, EventArgs e) {
+            string _portname = ((ToolStripMenuItem)sender).Text;
+            if (_portname == COMPortName) {
+                return;
+            }
+            StationDisconnect();
+            if (_portname == "Нет") {
+                return;
+            }
+            COMPortName = _portname;
+            toolStripDropDownButton1.Text = "Соединение: " + _portname;
+            FormInactive();
+            backgroundConnect.RunWorkerAsync();
+        }
+        [return: MarshalAs(UnmanagedType.U1)]
+        private bool StationConnect() {
+            byte[] _data = new byte[] { 0xbd, 0x00, 0x80, 0x01 };
+            uint _offset;
+            int i;
+            try {
+                serialPort.PortName = COMPortName;
+                serialPort.ReadTimeout = 200;
+                serialPort.Open();
+            }
+            catch {
+                return false;
+            }
+            for (BaudTryCtr = 0; BaudTryCtr < General.COMItemsDim.Length; BaudTryCtr++) {
+                try {
+                    serialPort.BaudRate = General.COMItemsDim[BaudTryCtr];
+                    serialPort.DiscardInBuffer();
+                    // a whole read of byte 0, so that the station is left between exchanges
+                    _offset = 0;
+                    for (i = 0; i < 4; i++) {
+                        _offset += _data[i];
+                        serialPort.Write(_data, i, 1);
+                        if ((i < 3) && (serialPort.ReadByte() != 0xff)) {
+                            break;
+                        }
+                    }
+                    if (i == 4) {
+                        _offset += (uint)serialPort.ReadByte();
+                        _offset += (uint)(0xaa + ((_offset >> 7) & 1));
+                        _offset &= 0x7f;
+                        serialPort.Write(new byte[] { (byte)_offset }, 0, 1);
+                        if (serialPort.ReadByte() == (int)_offset) {
+                            FirstConnect = true;
+                            return true;
+                        }
+                    }
+                }
+                catch {}
+            }
+            return false;
+        }
+        private void backgroundConnect_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+            if ((bool)e.Result == false) {
+                FormActive();
+                StationDisconnect();
+                MessageBox.Show("Станция не отвечает", "Ошибка соединения со станцией!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            SyncOK = true;
+            toolStripDropDownButton1.Image = imageListMain.Images[0];
+            ToolStripMenuItem_ATStoFile.Enabled = true;
+            ToolStripMenuItem_FileToATS.Enabled = true;
+            ProgressBarActive();
+            SetReadRange(0, 256);
+            FormDelegate = Func_General_Model;
+            ReadStationMem();
+        }
+        public void ChangeCOMSpeed() {
+            if (StopWriteTask(true) == false) {
+                return;
+            }
+            serialPort.BaudRate = General.COMItemsDim[WriteMemDump[41]];
+            RunWriteTask(false);
+        }
         public void SetReadRange(int Adr, int Len) {
             for (int i = Adr; i < Adr + Len; i++) {
                 MemReadMask[i] = true;
@@ -801,9 +879,6 @@ namespace Consol {
                 }
                 else {
                     Func_General_Model();
-                    if (SyncOK) {
-                        RunWriteTask(false);
-                    }
                 }
             }
             if (fWriteResult == false) {

@@ -387,7 +387,7 @@ namespace Consol
             // ячейка 0 = 6020h
             Form1 pForm = (Form1)this.pForm;
             pForm.InvalidateNotebookDependedTabs();
-            MemDumcord = (0x6020 + 32 * 1) + (e.RowIndex * 32);
+            MemDumcord = 0x6020 + (e.RowIndex * 32);
             NotebookRow = 0;
             temp = (string)dataGridViewCommon.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
 

@@ -33,11 +33,8 @@ namespace Consol.Tests
 
         public void Dispose()
         {
-            timer.Stop();
             Get<Form>(Form, "HelpText").Dispose();
             Form.pCopyDialog.Dispose();
-            answers.Enqueue(Reply(DialogResult.Yes));
-            timer.Start();
             if (!Form.IsDisposed)
             {
                 Form.Close();

@@ -41,6 +41,7 @@ namespace Consol.Tests
                 Form.Dispose();
             }
             timer.Dispose();
+            Settings.DeleteAll();
         }
 
         public static T Get<T>(object owner, string name)
@@ -246,9 +247,19 @@ namespace Consol.Tests
             return m;
         }
 
+        // the settings files of the test that runs, removed when its Ui is disposed
+        static readonly List<string> paths = new List<string>();
+
         public static string TempPath()
         {
-            return Path.Combine(Path.GetTempPath(), "consol-" + Guid.NewGuid().ToString("N") + ".set");
+            paths.Add(Path.Combine(Path.GetTempPath(), "consol-" + Guid.NewGuid().ToString("N") + ".set"));
+            return paths[paths.Count - 1];
+        }
+
+        public static void DeleteAll()
+        {
+            paths.ForEach(System.IO.File.Delete);
+            paths.Clear();
         }
 
         public static string Write(byte[] memory)

@@ -808,11 +808,7 @@ namespace Consol
             }
             for (k = 2; k <= 48; k++)
             {
-                //Clone под Mono оставляет копии с общим заголовком и местом столбца
-                DataGridViewColumn Column = (DataGridViewColumn)DataGrid.Columns[1].Clone();
-                Column.HeaderCell = new DataGridViewColumnHeaderCell();
-                DataGrid.Columns.Add(Column);
-                Column.DisplayIndex = k;
+                DataGrid.Columns.Add(Form1.Column_Clone(DataGrid.Columns[1]));
             }
             for (k = 1; k <= 48; k++)
             {

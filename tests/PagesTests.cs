@@ -25,6 +25,11 @@ namespace Consol.Tests
             using (Ui ui = Opened(Settings.Make()))
             {
                 General_Class general = ui.Form.General;
+                foreach (string box in new[] { "groupBoxModel", "groupBoxCommon", "groupBoxMusic" })
+                {
+                    GroupBox groupBox = Ui.Get<GroupBox>(general, box);
+                    Assert.True(groupBox.Parent.ClientRectangle.Contains(groupBox.Bounds), box + " stands out of its page");
+                }
                 ui.Tab(general.tabControlGeneral_Root, Page(general, "tabPageGeneral_Settings"));
                 Assert.Equal("38400", Ui.Get<ComboBox>(general, "comboBoxComSpeed").Text);
                 Ui.Get<ComboBox>(general, "comboBoxFunctionMode").SelectedIndex = 2;
@@ -55,6 +60,8 @@ namespace Consol.Tests
                 ui.Type(external.dataGridViewNumbers, 1, 1, "Офис");
                 ui.Tab(external.tabControlExternal_Root, Page(external, "tabPageBase"));
                 Assert.Equal("Офис", ui.Form.ExtNames[1]);
+                Assert.Equal("Линия-2: Офис", external.dataGridViewBase.Columns[2].HeaderText);
+                Assert.All(external.dataGridViewBase.Columns.Cast<DataGridViewColumn>(), c => Assert.Equal(c.Index, c.DisplayIndex));
                 ui.Type(external.dataGridViewBase, 2, 1, "7");
                 ui.Type(external.dataGridViewBase, 2, 7, "9*#");
                 ui.Tab(external.tabControlExternal_Root, Page(external, "tabPageTimings"));

@@ -336,6 +336,22 @@ namespace Consol {
             serialPort.BaudRate = General.COMItemsDim[WriteMemDump[41]];
             RunWriteTask(false);
         }
+        //Под Mono шрифт, заданный TabControl до размера, оставляет страницы малыми, и привязка элементов считается от них
+        public static void TabPages_Fit(TabControl Tab) {
+            foreach (TabPage Page in Tab.TabPages) {
+                Page.SuspendLayout();
+                Page.Bounds = Tab.DisplayRectangle;
+                foreach (Control c in Page.Controls) { AnchorStyles a = c.Anchor; c.Anchor = AnchorStyles.None; c.Anchor = a; }
+                Page.ResumeLayout(false);
+            }
+        }
+        //Clone под Mono оставляет копии с общим заголовком и местом столбца
+        public static DataGridViewColumn Column_Clone(DataGridViewColumn Column) {
+            DataGridViewColumn Copy = (DataGridViewColumn)Column.Clone();
+            Copy.HeaderCell = (DataGridViewColumnHeaderCell)Column.HeaderCell.Clone();
+            Copy.DisplayIndex = Column.DataGridView.Columns.Count;
+            return Copy;
+        }
         public void SetReadRange(int Adr, int Len) {
             for (int i = Adr; i < Adr + Len; i++) {
                 MemReadMask[i] = true;

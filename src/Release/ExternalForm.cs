@@ -979,7 +979,7 @@ namespace Consol
             }
             for (index = 0; index < 5; index++)
             {
-                DataGrid.Columns.Add((DataGridViewColumn) DataGrid.Columns[1].Clone());
+                DataGrid.Columns.Add(Form1.Column_Clone(DataGrid.Columns[1]));
             }
             style5 = new DataGridViewCellStyle();
             Color selectionBackColor = DataGrid.DefaultCellStyle.SelectionBackColor;

@@ -24,6 +24,7 @@ namespace Consol
         public Group_Class()
         {
             InitializeComponent();
+            Form1.TabPages_Fit(tabControlGroup_Root);
             Group_ValidDim = new bool[5];
             Array.Clear(Group_ValidDim, 0, 5);
         }
@@ -117,7 +118,7 @@ namespace Consol
             }
             for (Num = 0; Num < 15; Num++)
             {
-                dataGridViewExtCall.Columns.Add((DataGridViewColumn)dataGridViewExtCall.Columns[2].Clone());
+                dataGridViewExtCall.Columns.Add(Form1.Column_Clone(dataGridViewExtCall.Columns[2]));
             }
 
             dataGridViewExtCallNote.RowCount = 1;
@@ -615,7 +616,7 @@ namespace Consol
             }
             for (Num = 0; Num < 15; Num++)
             {
-                dataGridViewExtCommon.Columns.Add((DataGridViewColumn)dataGridViewExtCommon.Columns[1].Clone());
+                dataGridViewExtCommon.Columns.Add(Form1.Column_Clone(dataGridViewExtCommon.Columns[1]));
             }
         }
 
@@ -741,7 +742,7 @@ namespace Consol
             }
             for (Num = 0; Num < 15; Num++)
             {
-                dataGridViewIntCommon.Columns.Add((DataGridViewColumn)dataGridViewIntCommon.Columns[1].Clone());
+                dataGridViewIntCommon.Columns.Add(Form1.Column_Clone(dataGridViewIntCommon.Columns[1]));
             }
         }
 
@@ -880,7 +881,7 @@ namespace Consol
             }
             for (Num = 0; Num < 15; Num++)
             {
-                dataGridViewInterCall.Columns.Add((DataGridViewColumn)dataGridViewInterCall.Columns[1].Clone());
+                dataGridViewInterCall.Columns.Add(Form1.Column_Clone(dataGridViewInterCall.Columns[1]));
             }
         }
 

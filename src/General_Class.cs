@@ -56,8 +56,8 @@ namespace Consol
 			Form1.TabPages_Fit(this.tabControlGeneral_Root);
 			//Под Mono Verdana заменяется более высоким шрифтом, и надпись ниже своего текста не рисуется
 			foreach (Control c in this.groupBoxCommon.Controls)
-				if (c is Label && c.Height < TextRenderer.MeasureText(c.Text, c.Font).Height)
-					c.Height = TextRenderer.MeasureText(c.Text, c.Font).Height;
+				if (c is Label)
+					c.Height = Math.Max(c.Height, TextRenderer.MeasureText(c.Text, c.Font).Height);
 			this.General_ValidDim = new bool[3];
 			Array.Clear(this.General_ValidDim, 0, 3);
 			this.COMItemsDim = new int[] {9600, 19200, 38400, 57600};

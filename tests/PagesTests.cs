@@ -195,19 +195,26 @@ namespace Consol.Tests
         [Fact]
         public void Group_EditsOnItsPages_AreInTheSavedFile()
         {
-            using (Ui ui = Opened(Settings.Make()))
+            byte[] memory = Settings.Make();
+            new byte[] { 5, 5, 5, 1, 2, 0xFF }.CopyTo(memory, 0x6020 + 32);
+            using (Ui ui = Opened(memory))
             {
                 Group_Class group = ui.Form.Group;
                 ui.Category("buttonGroup");
                 Assert.Equal("Групповые настройки", ui.Form.groupBoxUser.Text);
                 ui.Type(group.dataGridViewExtCall, 1, 0, "25");
                 ui.Type(group.dataGridViewExtCall, 3, 0, "203");
+                DataGridView note = Ui.Get<DataGridView>(group, "dataGridViewExtCallNote");
+                Assert.True(note.Columns[0].Width + note.Columns[1].Width <= note.ClientSize.Width);
+                ui.Type(note, 0, 0, "2");
+                Assert.Equal("55512", note[1, 0].Value);
                 ui.Tab(group.tabControlGroup_Root, group.tabPageIntCommon);
                 ui.Type(group.dataGridViewIntCommon, 1, 0, "202");
                 ui.Tab(group.tabControlGroup_Root, group.tabPageInterCall);
                 ui.Type(group.dataGridViewInterCall, 1, 0, "208");
                 byte[] saved = ui.SaveFile();
                 Assert.Equal(25, saved[0x3540]);
+                Assert.Equal(2, saved[0x3500]);
                 Assert.Equal(new byte[] { 1, 3 }, saved.Skip(0x3100).Take(2));
                 Assert.Equal(2, saved[0x180]);
                 Assert.Equal(8, saved[0x6E00]);

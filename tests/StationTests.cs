@@ -111,6 +111,25 @@ namespace Consol.Tests
         }
 
         [Fact]
+        public void GroupOpenedFirst_ReadsTheNumbers100To199_AndAcceptsOne()
+        {
+            byte[] memory = Settings.Make(extLines: 2, intLines: 16);
+            memory[0x3580 + 80] = 2;
+            memory[0x3100] = 2;
+            using (Station station = new Station(memory))
+            using (Ui ui = new Ui())
+            {
+                station.Connect(ui);
+                ui.Category("buttonGroup");
+                DataGridView calls = ui.Form.Group.dataGridViewExtCall;
+                Assert.Equal("180", calls[2, 0].Value);
+                ui.Type(calls, 2, 1, "180");
+                Assert.Equal("180", calls[2, 1].Value);
+                ui.Wait(() => station.Memory[0x3110] == 2);
+            }
+        }
+
+        [Fact]
         public void AFailedWrite_DisconnectsWithAMessage()
         {
             Station station = new Station(Settings.Make());

@@ -25,6 +25,8 @@ namespace Consol
         {
             InitializeComponent();
             Form1.TabPages_Fit(tabControlGroup_Root);
+            //Под Mono столбец Fill не вычитает ширину столбца с автоподбором, и строку таблицы закрывает полоса прокрутки
+            dataGridViewTextBoxColumn1.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
             Group_ValidDim = new bool[5];
             Array.Clear(Group_ValidDim, 0, 5);
         }
@@ -139,7 +141,7 @@ namespace Consol
                 f1.SetReadRange(0x40, f1.NumIntLines);
 
                 //Извещения общестанционной записной книжки
-                f1.SetReadRange(0x3560, 100);
+                f1.SetReadRange(0x3580, 100);
 
                 f1.FormDelegate = Func_ExtCall_Build;
                 f1.ReadStationMem();
@@ -640,7 +642,7 @@ namespace Consol
                 f1.SetReadRange(0x40, f1.NumIntLines);
 
                 //Извещения общестанционной записной книжки
-                f1.SetReadRange(0x3560, 100);
+                f1.SetReadRange(0x3580, 100);
 
                 f1.FormDelegate = Func_ExtCommon_Build;
                 f1.ReadStationMem();
@@ -760,7 +762,7 @@ namespace Consol
                 f1.SetReadRange(0x40, f1.NumIntLines);
 
                 //Извещения общестанционной записной книжки
-                f1.SetReadRange(0x3560, 100);
+                f1.SetReadRange(0x3580, 100);
 
                 f1.FormDelegate = Func_IntCommon_Build;
                 f1.ReadStationMem();
@@ -899,7 +901,7 @@ namespace Consol
                 f1.SetReadRange(0x40, f1.NumIntLines);
 
                 //Извещения общестанционной записной книжки
-                f1.SetReadRange(0x3560, 100);
+                f1.SetReadRange(0x3580, 100);
                 
                 //Таблица перехвата городских вызовов
                 f1.SetReadRange(0x6E00, 256);

@@ -537,7 +537,7 @@ namespace Consol
                 // типы станций, номера станций, записную книжку целиком
                 pForm.SetReadRange(0x40, pForm.NumIntLines);
                 // битва станций - определяем сколько станций всего по 256 байт
-                pForm.SetReadRange(0x3560, 100);
+                pForm.SetReadRange(0x3580, 100);
                 // первый байт каждой ячейки записной книжки
                 for (int Row = 0; Row < 250; Row++)
                     pForm.SetReadRange((Row * 32) + 0x4020, 1);

@@ -19,6 +19,14 @@ namespace Consol.Tests
             return Ui.Get<TabPage>(owner, name);
         }
 
+        static void UpDownShowsWhole(object owner, string name)
+        {
+            NumericUpDown upDown = Ui.Get<NumericUpDown>(owner, name);
+            Control text = upDown.Controls.OfType<TextBox>().Single();
+            Control buttons = upDown.Controls.Cast<Control>().Single(c => c != text);
+            Assert.True(text.Right <= buttons.Left, name + "'s text runs under its buttons");
+        }
+
         [Fact]
         public void General_SettingsAndMelody_AreInTheSavedFile()
         {
@@ -202,6 +210,10 @@ namespace Consol.Tests
                 Group_Class group = ui.Form.Group;
                 ui.Category("buttonGroup");
                 Assert.Equal("Групповые настройки", ui.Form.groupBoxUser.Text);
+                foreach (string upDown in new[] { "numericUpDownExtCall", "numericUpDownTownControl", "numericUpDownTownRoute", "numericUpDownTownGroup", "numericUpDownExtCommon", "numericUpDownIntCommon" })
+                {
+                    UpDownShowsWhole(group, upDown);
+                }
                 ui.Type(group.dataGridViewExtCall, 1, 0, "25");
                 ui.Type(group.dataGridViewExtCall, 3, 0, "203");
                 DataGridView note = Ui.Get<DataGridView>(group, "dataGridViewExtCallNote");
@@ -230,6 +242,7 @@ namespace Consol.Tests
                 ui.Category("buttonNotebook");
                 ui.Type(notebook.dataGridViewCommon, 1, 0, "123");
                 ui.Tab(notebook.tabControlNotebook_Root, Page(notebook, "tabPageNotebook_Personal"));
+                UpDownShowsWhole(notebook, "numericUpDownPersonal");
                 Assert.Equal("Количество свободных ячеек: 250", Ui.Get<Label>(notebook, "labelPersonalFree").Text);
                 ui.Type(notebook.dataGridViewPersonal, 1, 0, "55");
                 Assert.Equal("Количество свободных ячеек: 249", Ui.Get<Label>(notebook, "labelPersonalFree").Text);

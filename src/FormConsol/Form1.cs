@@ -345,6 +345,12 @@ namespace Consol {
                 Page.ResumeLayout(false);
             }
         }
+        //Под Mono поле NumericUpDown раскладывается раньше кнопок и уходит под них
+        public static void UpDown_Fit(params NumericUpDown[] UpDowns) {
+            foreach (NumericUpDown UpDown in UpDowns) {
+                UpDown.Controls[1].BringToFront();
+            }
+        }
         //Clone под Mono оставляет копии с общим заголовком и местом столбца
         public static DataGridViewColumn Column_Clone(DataGridViewColumn Column) {
             DataGridViewColumn Copy = (DataGridViewColumn)Column.Clone();

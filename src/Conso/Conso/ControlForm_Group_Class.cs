@@ -27,6 +27,7 @@ namespace Consol
             Form1.TabPages_Fit(tabControlGroup_Root);
             //Под Mono столбец Fill не вычитает ширину столбца с автоподбором, и строку таблицы закрывает полоса прокрутки
             dataGridViewTextBoxColumn1.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            Form1.UpDown_Fit(numericUpDownExtCall, numericUpDownTownControl, numericUpDownTownRoute, numericUpDownTownGroup, numericUpDownExtCommon, numericUpDownIntCommon);
             Group_ValidDim = new bool[5];
             Array.Clear(Group_ValidDim, 0, 5);
         }

@@ -19,6 +19,7 @@ namespace Consol
             try
             {
                 InitializeComponent();
+                Form1.UpDown_Fit(numericUpDownPersonal);
 
                 Notebook_ValidDim = new bool[2];
                 Array.Clear(Notebook_ValidDim, 0, 2);

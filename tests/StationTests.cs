@@ -220,6 +220,24 @@ namespace Consol.Tests
         }
 
         [Fact]
+        public void CopyFileToStation_AFailedExchange_DisconnectsWithAMessage()
+        {
+            Station station = new Station(Settings.Make());
+            using (Ui ui = new Ui())
+            {
+                station.Connect(ui);
+                // the file's password would be asked for, were the model set up after the failure
+                ui.Then(ui.File("openFileDialog", Settings.Write(Settings.Make(password: 77))));
+                ui.Menu("ToolStripMenuItem_FileToATS");
+                ui.Wait(() => ui.Form.pCopyDialog.progressBar.Value > 0);
+                station.Dispose();
+                ui.Wait(() => !ui.Form.SyncOK);
+                Assert.Equal(new[] { "Ошибка записи" }, ui.Messages);
+                Assert.False(ui.Form.pCopyDialog.Visible);
+            }
+        }
+
+        [Fact]
         public void CopyFileToStation_RefusesAnotherModel()
         {
             byte[] memory = Settings.Make();

@@ -899,7 +899,7 @@ namespace Consol {
                     FormActive();
                     StationDisconnect();
                 }
-                else {
+                else if (fWriteResult) {
                     Func_General_Model();
                 }
             }

@@ -130,6 +130,28 @@ namespace Consol.Tests
         }
 
         [Fact]
+        public void NotebookEntries_AndTheirClearing_ReachTheStation()
+        {
+            using (Station station = new Station(Settings.Make()))
+            using (Ui ui = new Ui())
+            {
+                station.Connect(ui);
+                Notebook_Class notebook = ui.Form.Notebook;
+                ui.Category("buttonNotebook");
+                ui.Type(notebook.dataGridViewCommon, 1, 0, "123");
+                ui.Tab(notebook.tabControlNotebook_Root, Ui.Get<TabPage>(notebook, "tabPageNotebook_Personal"));
+                ui.Type(notebook.dataGridViewPersonal, 1, 0, "55");
+                ui.Wait(() => station.Memory.Skip(0x6020).Take(3).SequenceEqual(new byte[] { 1, 2, 3 })
+                    && station.Memory[0x1C0] == 1 && station.Memory.Skip(0x4020).Take(2).SequenceEqual(new byte[] { 5, 5 }));
+                ui.Type(notebook.dataGridViewPersonal, 1, 0, "");
+                ui.Tab(notebook.tabControlNotebook_Root, Ui.Get<TabPage>(notebook, "tabPageNotebook_Public"));
+                ui.Type(notebook.dataGridViewCommon, 1, 0, "");
+                ui.Wait(() => station.Memory.Skip(0x6020).Take(3).All(b => b == 0xFF)
+                    && station.Memory[0x1C0] == 0xFF && station.Memory.Skip(0x4020).Take(2).All(b => b == 0xFF));
+            }
+        }
+
+        [Fact]
         public void AFailedWrite_DisconnectsWithAMessage()
         {
             Station station = new Station(Settings.Make());

@@ -129,6 +129,12 @@ namespace Consol.Tests
             }
         }
 
+        // common cell 1, subscriber 201's link to its personal cell, and that cell
+        static byte[] Notebooks(byte[] memory)
+        {
+            return memory.Skip(0x6020).Take(3).Concat(new[] { memory[0x1C0] }).Concat(memory.Skip(0x4020).Take(2)).ToArray();
+        }
+
         [Fact]
         public void NotebookEntries_AndTheirClearing_ReachTheStation()
         {
@@ -141,13 +147,11 @@ namespace Consol.Tests
                 ui.Type(notebook.dataGridViewCommon, 1, 0, "123");
                 ui.Tab(notebook.tabControlNotebook_Root, Ui.Get<TabPage>(notebook, "tabPageNotebook_Personal"));
                 ui.Type(notebook.dataGridViewPersonal, 1, 0, "55");
-                ui.Wait(() => station.Memory.Skip(0x6020).Take(3).SequenceEqual(new byte[] { 1, 2, 3 })
-                    && station.Memory[0x1C0] == 1 && station.Memory.Skip(0x4020).Take(2).SequenceEqual(new byte[] { 5, 5 }));
+                ui.Wait(() => Notebooks(station.Memory).SequenceEqual(new byte[] { 1, 2, 3, 1, 5, 5 }));
                 ui.Type(notebook.dataGridViewPersonal, 1, 0, "");
                 ui.Tab(notebook.tabControlNotebook_Root, Ui.Get<TabPage>(notebook, "tabPageNotebook_Public"));
                 ui.Type(notebook.dataGridViewCommon, 1, 0, "");
-                ui.Wait(() => station.Memory.Skip(0x6020).Take(3).All(b => b == 0xFF)
-                    && station.Memory[0x1C0] == 0xFF && station.Memory.Skip(0x4020).Take(2).All(b => b == 0xFF));
+                ui.Wait(() => Notebooks(station.Memory).All(b => b == 0xFF));
             }
         }
 

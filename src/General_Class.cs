@@ -727,7 +727,7 @@ namespace Consol
 		private void trackBarMusic_ValueChanged(object sender, EventArgs e)
 		{
 			Form1 form = (Form1)this.pForm;
-			this.labelMusicLevel.Text = "Уровень громкости: " + Convert.ToString((int)Module1.floor((double)this.trackBarMusic.Value * 6.66666 + 0.5)) + "%";
+			this.labelMusicLevel.Text = "Уровень громкости: " + Convert.ToString((int)Math.Floor(this.trackBarMusic.Value * 6.66666 + 0.5)) + "%";
 			form.WriteMemDump[49] = (byte)((~this.trackBarMusic.Value & 15) + 64);
 		}
 

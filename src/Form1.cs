@@ -5,7 +5,6 @@ namespace Consol {
     using System.IO;
     using System.IO.Ports;
     using System.Media;
-    using System.Runtime.InteropServices;
     using System.Text;
     using System.Threading;
     using System.Windows.Forms;
@@ -92,13 +91,12 @@ namespace Consol {
                 Notebook = new Notebook_Class();
                 Notebook.Dock = DockStyle.Fill;
                 Notebook.pForm = this;
-                Button[] _buttongroup = new Button[5];
-                _buttongroup[0] = buttonGeneral;
-                _buttongroup[1] = buttonExternal;
-                _buttongroup[2] = buttonInternal;
-                _buttongroup[3] = buttonGroup;
-                _buttongroup[4] = buttonNotebook;
-                RootButtonsDim = _buttongroup;
+                RootButtonsDim = new Button[5];
+                RootButtonsDim[0] = buttonGeneral;
+                RootButtonsDim[1] = buttonExternal;
+                RootButtonsDim[2] = buttonInternal;
+                RootButtonsDim[3] = buttonGroup;
+                RootButtonsDim[4] = buttonNotebook;
                 RootMenuSelect = 0;
             }
             catch {
@@ -149,26 +147,24 @@ namespace Consol {
             Group.InterCall_Load();
         }
         private void toolStripDropDownButton1_DropDownOpening(object sender, EventArgs e) {
-            ToolStripMenuItem[] _toolstripgroup = null;
-            string[] _comportnames = null;
-            _comportnames = SerialPort.GetPortNames();
+            string[] _portnames = SerialPort.GetPortNames();
             toolStripDropDownButton1.DropDownItems.Clear();
-            _toolstripgroup = new ToolStripMenuItem[_comportnames.Length + 1];
-            _toolstripgroup[0] = new ToolStripMenuItem();
-            _toolstripgroup[0].Text = "Нет";
-            _toolstripgroup[0].Click += new EventHandler(toolStripMenuItemCOM_Click);
+            ToolStripMenuItem[] _portitems = new ToolStripMenuItem[_portnames.Length + 1];
+            _portitems[0] = new ToolStripMenuItem();
+            _portitems[0].Text = "Нет";
+            _portitems[0].Click += new EventHandler(toolStripMenuItemCOM_Click);
             if (COMPortName == "Нет") {
-                _toolstripgroup[0].Checked = true;
+                _portitems[0].Checked = true;
             }
-            toolStripDropDownButton1.DropDownItems.Add(_toolstripgroup[0]);
-            for (int ctr = 0; ctr < _comportnames.Length; ctr++) {
-                _toolstripgroup[ctr + 1] = new ToolStripMenuItem();
-                _toolstripgroup[ctr + 1].Text = _comportnames[ctr];
-                _toolstripgroup[ctr + 1].Click += new EventHandler(toolStripMenuItemCOM_Click);
-                if (COMPortName == _comportnames[ctr]) {
-                    _toolstripgroup[ctr + 1].Checked = true;
+            toolStripDropDownButton1.DropDownItems.Add(_portitems[0]);
+            for (int ctr = 0; ctr < _portnames.Length; ctr++) {
+                _portitems[ctr + 1] = new ToolStripMenuItem();
+                _portitems[ctr + 1].Text = _portnames[ctr];
+                _portitems[ctr + 1].Click += new EventHandler(toolStripMenuItemCOM_Click);
+                if (COMPortName == _portnames[ctr]) {
+                    _portitems[ctr + 1].Checked = true;
                 }
-                toolStripDropDownButton1.DropDownItems.Add(_toolstripgroup[ctr + 1]);
+                toolStripDropDownButton1.DropDownItems.Add(_portitems[ctr + 1]);
             }
         }
         public void FormActive() {
@@ -250,8 +246,7 @@ namespace Consol {
             Array.Clear(Notebook.Notebook_ValidDim, 0, 2);
         }
         private void выходToolStripMenuItem_Click(object sender, EventArgs e) {
-            DialogResult _excl = MessageBox.Show("Вы действительно хотите закрыть программу?", "Выход", MessageBoxButtons.YesNo);
-            if (_excl == DialogResult.Yes) {
+            if (MessageBox.Show("Вы действительно хотите закрыть программу?", "Выход", MessageBoxButtons.YesNo) == DialogResult.Yes) {
                 this.Close();
             }
         }
@@ -272,10 +267,9 @@ namespace Consol {
             FormInactive();
             backgroundConnect.RunWorkerAsync();
         }
-        [return: MarshalAs(UnmanagedType.U1)]
         private bool StationConnect() {
             byte[] _data = new byte[] { 0xbd, 0x00, 0x80, 0x01 };
-            uint _offset;
+            uint _sum;
             int i;
             try {
                 serialPort.PortName = COMPortName;
@@ -290,20 +284,20 @@ namespace Consol {
                     serialPort.BaudRate = General.COMItemsDim[BaudTryCtr];
                     serialPort.DiscardInBuffer();
                     // a whole read of byte 0, so that the station is left between exchanges
-                    _offset = 0;
+                    _sum = 0;
                     for (i = 0; i < 4; i++) {
-                        _offset += _data[i];
+                        _sum += _data[i];
                         serialPort.Write(_data, i, 1);
                         if ((i < 3) && (serialPort.ReadByte() != 0xff)) {
                             break;
                         }
                     }
                     if (i == 4) {
-                        _offset += (uint)serialPort.ReadByte();
-                        _offset += (uint)(0xaa + ((_offset >> 7) & 1));
-                        _offset &= 0x7f;
-                        serialPort.Write(new byte[] { (byte)_offset }, 0, 1);
-                        if (serialPort.ReadByte() == (int)_offset) {
+                        _sum += (uint)serialPort.ReadByte();
+                        _sum += (uint)(0xaa + ((_sum >> 7) & 1));
+                        _sum &= 0x7f;
+                        serialPort.Write(new byte[] { (byte)_sum }, 0, 1);
+                        if (serialPort.ReadByte() == (int)_sum) {
                             FirstConnect = true;
                             return true;
                         }
@@ -386,14 +380,12 @@ namespace Consol {
         }
         private void backgroundReader_DoWork(object sender, DoWorkEventArgs e) {
             int i;
-            byte[] _data = null;
-            uint _offset;
+            byte[] _data = new byte[1];
+            uint _sum;
             int _start, _len, _n;
-            byte _Result = 0;
+            byte _value;
             int _progress = 0;
             int _step = 40;
-            _Result = 0;
-            _data = new byte[1];
             try {
                 if (FirstConnect) {
                     serialPort.ReadTimeout = 200;
@@ -425,9 +417,9 @@ namespace Consol {
                             break;
                         }
                     }
-                    _offset = 0;
+                    _sum = 0;
                     _data[0] = 0xbd;
-                    _offset += _data[0];
+                    _sum += _data[0];
                     if (FirstConnect) {
                         for (i = 0; i < 5; i++) {
                             try {
@@ -454,45 +446,45 @@ namespace Consol {
                         }
                         FirstConnect = false;
                         _data[0] = (byte)_start;
-                        _offset += _data[0];
+                        _sum += _data[0];
                         serialPort.Write(_data, 0, 1);
                         if (serialPort.ReadByte() != 0xff) {
                             e.Result = false;
                             return;
                         }
                         _data[0] = (byte)((_start >> 8) | 0x80);
-                        _offset += _data[0];
+                        _sum += _data[0];
                         serialPort.Write(_data, 0, 1);
                         if (serialPort.ReadByte() != 0xff) {
                             e.Result = false;
                             return;
                         }
                         _data[0] = (byte)_len;
-                        _offset += _data[0];
+                        _sum += _data[0];
                         serialPort.Write(_data, 0, 1);
                         for (_n = _start; _n < _start + _len; _n++) {
-                            _Result = (byte)serialPort.ReadByte();
-                            MemDump[_n] = _Result;
-                            WriteMemDump[_n] = _Result;
+                            _value = (byte)serialPort.ReadByte();
+                            MemDump[_n] = _value;
+                            WriteMemDump[_n] = _value;
                             MemValMask[_n] = true;
                             MemReadMask[_n] = false;
-                            _offset += _Result;
+                            _sum += _value;
                             _progress++;
                             if (_progress == _step) {
                                 _step += 40;
                                 backgroundReader.ReportProgress((int)(((double)_progress / TotalReadBytes) * 100));
                             }
                             if (_n == (_start + _len) - 1) {
-                                _offset += (uint)(0xaa + ((_offset >> 7) & 1));
-                                _offset &= 0x7f;
-                                _data[0] = (byte)_offset;
+                                _sum += (uint)(0xaa + ((_sum >> 7) & 1));
+                                _sum &= 0x7f;
+                                _data[0] = (byte)_sum;
                             }
                             else {
                                 _data[0] = 0xff;
                             }
                             serialPort.Write(_data, 0, 1);
                         }
-                        if (serialPort.ReadByte() != (int)_offset) {
+                        if (serialPort.ReadByte() != (int)_sum) {
                             e.Result = false;
                             return;
                         }
@@ -536,18 +528,15 @@ namespace Consol {
             }
         }
         private void Func_General_Model() {
-            string _password;
-            PasswordDialog _dialog = null;
-            _password = null;
-            int variable = (WriteMemDump[240] << 8) | WriteMemDump[241];
-            if (variable != 0) {
-                _dialog = new PasswordDialog();
+            int _storedpassword = (WriteMemDump[240] << 8) | WriteMemDump[241];
+            if (_storedpassword != 0) {
+                PasswordDialog _dialog = new PasswordDialog();
                 if (_dialog.ShowDialog() == DialogResult.Cancel) {
                     FormActive();
                     StationDisconnect();
                     return;
                 }
-                _password = _dialog.textBoxPassword.Text;
+                string _password = _dialog.textBoxPassword.Text;
                 if (String.IsNullOrEmpty(_password) == true) {
                     MessageBox.Show("Пароль не может быть пустым!  ", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     FormActive();
@@ -564,7 +553,7 @@ namespace Consol {
                     StationDisconnect();
                     return;
                 }
-                if (_realpassword != (variable - 1)) {
+                if (_realpassword != (_storedpassword - 1)) {
                     MessageBox.Show("Пароль введен неверно!  ", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     FormActive();
                     StationDisconnect();
@@ -600,17 +589,14 @@ namespace Consol {
             FormActive();
         }
         private void RootButtonChange(int Num) {
-            Color _ReadOnlyColor;
             if (RootMenuSelect >= 0) {
                 RootButtonsDim[RootMenuSelect].Font = new System.Drawing.Font(RootButtonsDim[RootMenuSelect].Font, System.Drawing.FontStyle.Regular);
-                Color _RegularColor = Color.FromKnownColor(KnownColor.Control);
-                RootButtonsDim[RootMenuSelect].BackColor = _RegularColor;
+                RootButtonsDim[RootMenuSelect].BackColor = Color.FromKnownColor(KnownColor.Control);
                 RootButtonsDim[RootMenuSelect].UseVisualStyleBackColor = true;
             }
             if (Num >= 0) {
                 RootButtonsDim[Num].Font = new System.Drawing.Font(RootButtonsDim[Num].Font, System.Drawing.FontStyle.Bold);
-                _ReadOnlyColor = Color.White;
-                RootButtonsDim[Num].BackColor = _ReadOnlyColor;
+                RootButtonsDim[Num].BackColor = Color.White;
             }
             RootMenuSelect = Num;
         }
@@ -659,7 +645,7 @@ namespace Consol {
             if (Notebook.Notebook_ValidDim[0] == false) {
                 Notebook.Notebook_ValidDim[0] = true;
                 for (int i = 0; i < 99; i++) {
-                    SetReadRange((i * 32) + 24608, 1);
+                    SetReadRange((i * 32) + 0x6020, 1);
                 }
                 FormDelegate = Func_Notebook_Common;
                 ReadStationMem();
@@ -670,10 +656,8 @@ namespace Consol {
         }
         private void Func_Notebook_Common() {
             for (int i = 0; i < 99; i++) {
-                if ((MemDump[(i * 32) + 24608] > 0x00) && (MemDump[(i * 32) + 24608] < 0xff)) {
-                    for (int j = 0; j < 32; j++) {
-                        SetReadRange(((i * 32) + 24608), 32);
-                    }
+                if ((MemDump[(i * 32) + 0x6020] > 0x00) && (MemDump[(i * 32) + 0x6020] < 0xff)) {
+                    SetReadRange((i * 32) + 0x6020, 32);
                 }
             }
             FormDelegate = Func_Notebook_Common2;
@@ -685,9 +669,9 @@ namespace Consol {
             string _result = null;
             for (int i = 0; i < 99; i++) {
                 _result = "";
-                if ((MemDump[(i * 32) + 24608] > 0x00) && (MemDump[(i * 32) + 24608] < 0xff)) {
+                if ((MemDump[(i * 32) + 0x6020] > 0x00) && (MemDump[(i * 32) + 0x6020] < 0xff)) {
                     for (j = 0; j < 32; j++) {
-                        b = MemDump[(i * 32) + 24608 + j];
+                        b = MemDump[(i * 32) + 0x6020 + j];
                         if ((b > 0x00) && (b < 0xff)) {
                             if (b < 10) {
                                 b += 0x30;
@@ -742,8 +726,8 @@ namespace Consol {
                 }
                 else {
                     FileOK = true;
-                    for (_result = 0; _result < 32768; _result++) {
-                        MemValMask[_result] = true;
+                    for (int i = 0; i < 32768; i++) {
+                        MemValMask[i] = true;
                     }
                     ToolStripMenuItem_SaveFile.Enabled = true;
                     toolStripStatusLabel3.Text = " Имя файла: " + openFileDialog.SafeFileName + " ";
@@ -752,18 +736,16 @@ namespace Consol {
             }
         }
         private void backgroundWriter_DoWork(object sender, DoWorkEventArgs e) {
-            byte[] _data = null;
+            byte[] _data = new byte[1];
             uint _offset, _address, _len, _sum;
             int _percent;
-            bool copy;
-            byte _n = 0;
-            _data = new byte[1];
+            bool _stop;
             while (true) {
                 if (WriteProgressPrev != -1) {
                     WriteProgressPrev = -1;
                     backgroundWriter.ReportProgress(-1);
                 }
-                copy = SemWriteStop;
+                _stop = SemWriteStop;
                 _address = 0;
                 while (_address < 0x8000) {
                     if ((MemDump[_address] != WriteMemDump[_address]) || fWriteAllMem) {
@@ -815,9 +797,9 @@ namespace Consol {
                                     return;
                                 }
                                 do {
-                                    MemDump[(int)_offset] = WriteMemDump[(int)_offset];
-                                    MemValMask[(int)_offset] = true;
-                                    _data[0] = MemDump[(int)_offset];
+                                    MemDump[_offset] = WriteMemDump[_offset];
+                                    MemValMask[_offset] = true;
+                                    _data[0] = MemDump[_offset];
                                     _sum += _data[0];
                                     serialPort.Write(_data, 0, 1);
                                     if (serialPort.ReadByte() != 0xff) {
@@ -825,7 +807,6 @@ namespace Consol {
                                         SemWriteClosed = true;
                                         return;
                                     }
-                                    _sum += _n;
                                     _offset++;
                                     _len--;
                                 }
@@ -862,15 +843,15 @@ namespace Consol {
                     SemWriteClosed = true;
                     return;
                 }
-                if (copy) {
+                if (_stop) {
                     SemWriteClosed = true;
                     return;
                 }
                 if (fWriteAllMem) {
                     break;
                 }
-                for (_percent = 0; _percent < 8; _percent++) {
-                    Thread.Sleep(0x19);
+                for (int i = 0; i < 8; i++) {
+                    Thread.Sleep(25);
                     if (SemWriteStop) {
                         break;
                     }
@@ -909,7 +890,7 @@ namespace Consol {
                 MessageBox.Show("Ошибка записи", "Ошибка обмена со станцией!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
-        private void RunWriteTask([MarshalAs(UnmanagedType.U1)] bool Mode) {
+        private void RunWriteTask(bool Mode) {
             while (backgroundWriter.IsBusy) {
                 Application.DoEvents();
             }
@@ -920,8 +901,7 @@ namespace Consol {
             SemWriteClosed = false;
             backgroundWriter.RunWorkerAsync();
         }
-        [return: MarshalAs(UnmanagedType.U1)]
-        private bool StopWriteTask([MarshalAs(UnmanagedType.U1)] bool fAbort) {
+        private bool StopWriteTask(bool fAbort) {
             if (fAbort == false) {
                 SemWriteAbort = true;
             }
@@ -931,8 +911,7 @@ namespace Consol {
             while (SemWriteClosed == false) {
                 Thread.Sleep(1);
             }
-            bool rv = fWriteResult;
-            return rv;
+            return fWriteResult;
         }
         private void ToolStripMenuItem_SaveFile_Click(object sender, EventArgs e) {
             saveFileDialog.FileName = openFileDialog.SafeFileName;
@@ -1000,30 +979,27 @@ namespace Consol {
         }
         private void ToolStripMenuItem_FileToATS_Click(object sender, EventArgs e) {
             int i;
-            byte[] _memverscheck = new byte[16];
-            string GetMemModel = null, GetMemVersion, GetFileModel, GetFileVersion;
-            GetMemVersion = null;
-            GetFileModel = null;
-            GetFileVersion = null;
-            GetMemModel = Encoding.ASCII.GetString(MemDump, 0, 8);
-            GetMemVersion = Encoding.ASCII.GetString(MemDump, 9, 7);
+            byte[] _fileheader = new byte[16];
+            string MemModel = Encoding.ASCII.GetString(MemDump, 0, 8);
+            string MemVersion = Encoding.ASCII.GetString(MemDump, 9, 7);
+            string FileModel, FileVersion;
             openFileDialog.InitialDirectory = Application.ExecutablePath;
             if (openFileDialog.ShowDialog() == DialogResult.OK) {
                 try {
                     MyStream = openFileDialog.OpenFile();
-                    MyStream.Read(_memverscheck, 0, 16);
+                    MyStream.Read(_fileheader, 0, 16);
                     MyStream.Close();
-                    GetFileModel = Encoding.ASCII.GetString(_memverscheck, 0, 8);
-                    GetFileVersion = Encoding.ASCII.GetString(_memverscheck, 9, 7);
-                    if (GetMemModel != GetFileModel) {
-                        MessageBox.Show("Файл настроек от станции: " + GetFileModel + "     \n" +
-                        "не подходит к станции: " + GetMemModel,
+                    FileModel = Encoding.ASCII.GetString(_fileheader, 0, 8);
+                    FileVersion = Encoding.ASCII.GetString(_fileheader, 9, 7);
+                    if (MemModel != FileModel) {
+                        MessageBox.Show("Файл настроек от станции: " + FileModel + "     \n" +
+                        "не подходит к станции: " + MemModel,
                         "Ошибка!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
-                    if ((GetMemVersion != GetFileVersion)) {
-                        if (MessageBox.Show("Версиия файла: " + GetFileVersion + "\n" +
-                        "Версия станции: " + GetMemVersion + "\n" +
+                    if (MemVersion != FileVersion) {
+                        if (MessageBox.Show("Версиия файла: " + FileVersion + "\n" +
+                        "Версия станции: " + MemVersion + "\n" +
                         "Вы действительно хотите продолжить копирование?",
                         "Предупреждение!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No) {
                             return;
@@ -1096,7 +1072,7 @@ namespace Consol {
                     if (AbNum >= NumIntLines) {
                         break;
                     }
-                    Port = WriteMemDump[13696 + i];
+                    Port = WriteMemDump[0x3580 + i];
                     if ((Port != 0x00) && (Port <= NumIntLines)) {
                         AbTabNum[AbNum] = i + 100;
                         AbTabPort[AbNum] = Port;
@@ -1134,21 +1110,19 @@ namespace Consol {
             }
         }
         public void BuildExtTable() {
-            int i, j, k, TabName;
-            string ResStr = null;
+            int i, j, k, NameAdr;
             for (i = 0; i < NumExtLines; i++) {
-                TabName = ExtBase + (i * 0x100) + 80;
+                NameAdr = ExtBase + (i * 0x100) + 80;
                 k = 0;
                 for (j = 0; j < 32; j++) {
-                    if (WriteMemDump[TabName + j] >= 0x20) {
+                    if (WriteMemDump[NameAdr + j] >= 0x20) {
                         k++;
                     }
                     else {
                         break;
                     }
                 }
-                ResStr = System.Text.Encoding.GetEncoding(1251).GetString(WriteMemDump, TabName, k);
-                ExtNames[i] = ResStr;
+                ExtNames[i] = Encoding.GetEncoding(1251).GetString(WriteMemDump, NameAdr, k);
             }
         }
         private void вызовСправкиToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -1172,8 +1146,7 @@ namespace Consol {
             }
         }
         private void оПрограммеToolStripMenuItem_Click(object sender, EventArgs e) {
-            AboutMessage DialogAbout = null;
-            DialogAbout = new AboutMessage();
+            AboutMessage DialogAbout = new AboutMessage();
             DialogAbout.ShowDialog();
         }
         public void TabError(DataGridViewCell Cell) {
@@ -1182,31 +1155,22 @@ namespace Consol {
             SystemSounds.Hand.Play();
         }
         private void timerTabError_Tick(object sender, EventArgs e) {
-            bool static_counter_flag = true;
             if (FlashCellDim.Count == 0) {
                 return;
             }
             int i = 0;
             while (i < FlashCellDim.Count) {
-                Color _tempbackcolor, _tempselectcolor, _tempforecolor, _readonlycolor;
                 if (FlashPhase) {
-                    _tempbackcolor = FlashCellDim[i].DataGridView.DefaultCellStyle.BackColor;
-                    FlashCellDim[i].Style.BackColor = _tempbackcolor;
-                    _tempselectcolor = FlashCellDim[i].DataGridView.DefaultCellStyle.SelectionBackColor;
-                    FlashCellDim[i].Style.SelectionBackColor = _tempselectcolor;
-                    _tempforecolor = FlashCellDim[i].DataGridView.DefaultCellStyle.ForeColor;
-                    FlashCellDim[i].Style.ForeColor = _tempforecolor;
+                    FlashCellDim[i].Style.BackColor = FlashCellDim[i].DataGridView.DefaultCellStyle.BackColor;
+                    FlashCellDim[i].Style.SelectionBackColor = FlashCellDim[i].DataGridView.DefaultCellStyle.SelectionBackColor;
+                    FlashCellDim[i].Style.ForeColor = FlashCellDim[i].DataGridView.DefaultCellStyle.ForeColor;
                 }
                 else {
-                    _readonlycolor = Color.FromKnownColor(KnownColor.Red);
-                    FlashCellDim[i].Style.BackColor = _readonlycolor;
-                    _readonlycolor = Color.FromKnownColor(KnownColor.Red);
-                    FlashCellDim[i].Style.SelectionBackColor = _readonlycolor;
-                    _readonlycolor = Color.FromKnownColor(KnownColor.White);
-                    FlashCellDim[i].Style.ForeColor = _readonlycolor;
+                    FlashCellDim[i].Style.BackColor = Color.FromKnownColor(KnownColor.Red);
+                    FlashCellDim[i].Style.SelectionBackColor = Color.FromKnownColor(KnownColor.Red);
+                    FlashCellDim[i].Style.ForeColor = Color.FromKnownColor(KnownColor.White);
                 }
-                int _tempnum = FlashCtrDim[i];
-                FlashCtrDim[i] = _tempnum - 1;
+                FlashCtrDim[i]--;
                 if ((FlashCtrDim[i] <= 1) && FlashPhase) {
                     FlashCtrDim.RemoveAt(i);
                     FlashCellDim.RemoveAt(i);
@@ -1215,9 +1179,9 @@ namespace Consol {
                     i++;
                 }
             }
-            FlashPhase = FlashPhase ^ static_counter_flag;
+            FlashPhase = !FlashPhase;
         }
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+        protected override void Dispose(bool disposing) {
             if (disposing == false) {
                 base.Dispose(false);
                 return;

@@ -87,11 +87,7 @@ namespace Consol
 		{
 			if (this.components != null)
 			{
-				IDisposable disposable = this.components;
-				if (disposable != null)
-				{
-					disposable.Dispose();
-				}
+				this.components.Dispose();
 			}
 		}
 
@@ -709,17 +705,17 @@ namespace Consol
 
 		private void Func_General_Music()
 		{
-			int WriteMemDump;
+			int Value;
 			Form1 form = (Form1)this.pForm;
-			WriteMemDump = (int)form.WriteMemDump[48];
-			if (WriteMemDump > 11)
+			Value = form.WriteMemDump[48];
+			if (Value > 11)
 			{
-				WriteMemDump = 11;
+				Value = 11;
 			}
-			this.listBoxMusic.SelectedIndex = WriteMemDump;
-			WriteMemDump = (int)form.WriteMemDump[49];
-			WriteMemDump = ~(WriteMemDump - 64) & 15;
-			this.trackBarMusic.Value = WriteMemDump;
+			this.listBoxMusic.SelectedIndex = Value;
+			Value = form.WriteMemDump[49];
+			Value = ~(Value - 64) & 15;
+			this.trackBarMusic.Value = Value;
 			this.groupBoxMusic.Visible = true;
 			form.FormActive();
 		}
@@ -766,25 +762,25 @@ namespace Consol
 			{
 				Value = 3;
 			}
-			this.comboBoxFunctionMode.SelectedIndex = (int)Value;
+			this.comboBoxFunctionMode.SelectedIndex = Value;
 			Value = form.WriteMemDump[41];
 			if (Value >= 3)
 			{
 				Value = 3;
 			}
-			this.comboBoxComSpeed.SelectedIndex = (int)Value;
+			this.comboBoxComSpeed.SelectedIndex = Value;
 			Value = form.WriteMemDump[42];
 			if (Value >= 3)
 			{
 				Value = 3;
 			}
-			this.comboBoxSysTelSpeed.SelectedIndex = (int)Value;
+			this.comboBoxSysTelSpeed.SelectedIndex = Value;
 			Value = form.WriteMemDump[53];
 			if (Value >= 10)
 			{
 				Value = 10;
 			}
-			this.numericUpDownDisaTime.Value = (decimal)Value;
+			this.numericUpDownDisaTime.Value = Value;
 			pinCode = "";
 			for (int i = 0; i < 4; i++)
 			{
@@ -819,7 +815,7 @@ namespace Consol
 				}
 			}
 			this.textBoxSpeakerCode.Text = pinCode;
-			int pass = ((int)form.WriteMemDump[240] << 8) + (int)form.WriteMemDump[241];
+			int pass = (form.WriteMemDump[240] << 8) + form.WriteMemDump[241];
 			if (pass != 0)
 			{
 				pinCode = "****";
@@ -830,7 +826,7 @@ namespace Consol
 			}
 			this.textBoxProgramPass.Text = pinCode;
 			Value = form.WriteMemDump[39];
-			this.numericUpDownResetCycles.Value = (decimal)Value;
+			this.numericUpDownResetCycles.Value = Value;
 			Value = form.WriteMemDump[38];
 			this.textBoxResetCtr.Text = Convert.ToString(Value);
 			Value = form.WriteMemDump[37];
@@ -851,7 +847,7 @@ namespace Consol
 			int prevValue;
 			prevValue = form.WriteMemDump[41];
 			form.WriteMemDump[41] = (byte)this.comboBoxComSpeed.SelectedIndex;
-			if (form.SyncOK && (int)form.WriteMemDump[41] != prevValue)
+			if (form.SyncOK && form.WriteMemDump[41] != prevValue)
 			{
 				form.ChangeCOMSpeed();
 			}
@@ -933,7 +929,7 @@ namespace Consol
 		private void textBoxProgramPass_TextChanged(object sender, EventArgs e)
 		{
 			string pinCode = null;
-			int Value, i1;
+			int Value, j;
 			Form1 form = (Form1)this.pForm;
 			pinCode = this.textBoxProgramPass.Text;
 			if (string.IsNullOrEmpty(pinCode))
@@ -957,17 +953,17 @@ namespace Consol
 				}
 				if (Value == -1)
 				{
-					i1 = 0;
+					j = 0;
 					int str_len = pinCode.Length;
 					for (int i = 0; i < str_len; i++)
 					{
-						if (pinCode[i1] >= '0' && pinCode[i1] <= '9')
+						if (pinCode[j] >= '0' && pinCode[j] <= '9')
 						{
-							i1++;
+							j++;
 						}
 						else
 						{
-							pinCode = pinCode.Remove(i1, 1);
+							pinCode = pinCode.Remove(j, 1);
 						}
 					}
 					this.textBoxProgramPass.Text = pinCode;

@@ -5,7 +5,6 @@ namespace Consol
     using System.ComponentModel;
     using System.Data;
     using System.Drawing;
-    using System.Runtime.InteropServices;
     using System.Text;
     using System.Windows.Forms;
 
@@ -66,12 +65,11 @@ namespace Consol
             this.DISAItemsDim = new object[] { "Нет", "КПВ", "Музыка" };
         }
 
-        private void wt()
+        private void DisposeComponents()
         {
-            IContainer container = this.components;
-            if (container != null)
+            if (this.components != null)
             {
-                container.Dispose();
+                this.components.Dispose();
             }
         }
 
@@ -894,37 +892,37 @@ namespace Consol
         private void dataGridViewNumbers_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             Form1 pForm = (Form1) this.pForm;
-            int num = pForm.ExtBase + (e.RowIndex * 0x100) + 80;
-            int num3 = 0;
-            string str = Convert.ToString(this.dataGridViewNumbers[e.ColumnIndex, e.RowIndex].Value);
-            if (string.IsNullOrEmpty(str))
+            int NameAdr = pForm.ExtBase + (e.RowIndex * 0x100) + 80;
+            int Pos = 0;
+            string Name = Convert.ToString(this.dataGridViewNumbers[e.ColumnIndex, e.RowIndex].Value);
+            if (string.IsNullOrEmpty(Name))
             {
                 for (int i = 0; i < 0x20; i++)
                 {
-                    pForm.WriteMemDump[num + i] = 0;
+                    pForm.WriteMemDump[NameAdr + i] = 0;
                 }
                 pForm.BuildExtTable();
                 pForm.InvalidateExternalDependedTabs();
             }
             else
             {
-                byte[] bytes = Encoding.GetEncoding(0x4e3).GetBytes(str);
+                byte[] bytes = Encoding.GetEncoding(1251).GetBytes(Name);
                 for (int j = 0; j < bytes.Length; j++)
                 {
-                    if (bytes[num3] >= 0x20)
+                    if (bytes[Pos] >= 0x20)
                     {
-                        pForm.WriteMemDump[num + num3] = bytes[num3];
+                        pForm.WriteMemDump[NameAdr + Pos] = bytes[Pos];
                     }
                     else
                     {
-                        pForm.WriteMemDump[num + num3] = 0x5f;
+                        pForm.WriteMemDump[NameAdr + Pos] = 0x5f;
                     }
-                    num3++;
+                    Pos++;
                 }
-                while (num3 < 0x20)
+                while (Pos < 0x20)
                 {
-                    pForm.WriteMemDump[num + num3] = 0;
-                    num3++;
+                    pForm.WriteMemDump[NameAdr + Pos] = 0;
+                    Pos++;
                 }
                 pForm.BuildExtTable();
                 pForm.InvalidateExternalDependedTabs();
@@ -958,10 +956,10 @@ namespace Consol
 
         public void ExternalTable_Load(ExtTab_Class[] TabDim, DataGridView DataGrid)
         {
-            DataGridViewCellStyle style2;
-            DataGridViewCellStyle style3 = null;
-            DataGridViewCellStyle style4 = null;
-            DataGridViewCellStyle style5 = null;
+            DataGridViewCellStyle styleReadOnly;
+            DataGridViewCellStyle styleCombo;
+            DataGridViewCellStyle styleCheck;
+            DataGridViewCellStyle styleTNum;
             int length = TabDim.Length;
             DataGrid.RowCount = length;
             int index = 0;
@@ -972,8 +970,7 @@ namespace Consol
                 DataGrid[0, index].Tag = TabDim[index].Tag;
                 if (TabDim[index].Tag == 1)
                 {
-                    Color control = Color.FromKnownColor(KnownColor.Control);
-                    DataGrid[0, index].Style.BackColor = control;
+                    DataGrid[0, index].Style.BackColor = Color.FromKnownColor(KnownColor.Control);
                 }
                 index++;
             }
@@ -981,20 +978,15 @@ namespace Consol
             {
                 DataGrid.Columns.Add(Form1.Column_Clone(DataGrid.Columns[1]));
             }
-            style5 = new DataGridViewCellStyle();
-            Color selectionBackColor = DataGrid.DefaultCellStyle.SelectionBackColor;
-            style5.SelectionBackColor = selectionBackColor;
-            style4 = new DataGridViewCellStyle();
-            Color backColor = DataGrid.DefaultCellStyle.BackColor;
-            style4.SelectionBackColor = backColor;
-            style3 = new DataGridViewCellStyle();
-            Color color3 = DataGrid.DefaultCellStyle.SelectionBackColor;
-            style3.SelectionBackColor = color3;
-            style2 = new DataGridViewCellStyle();
-            Color color4 = Color.FromKnownColor(KnownColor.Control);
-            style2.BackColor = color4;
-            Color color5 = Color.FromKnownColor(KnownColor.Control);
-            style2.SelectionBackColor = color5;
+            styleTNum = new DataGridViewCellStyle();
+            styleTNum.SelectionBackColor = DataGrid.DefaultCellStyle.SelectionBackColor;
+            styleCheck = new DataGridViewCellStyle();
+            styleCheck.SelectionBackColor = DataGrid.DefaultCellStyle.BackColor;
+            styleCombo = new DataGridViewCellStyle();
+            styleCombo.SelectionBackColor = DataGrid.DefaultCellStyle.SelectionBackColor;
+            styleReadOnly = new DataGridViewCellStyle();
+            styleReadOnly.BackColor = Color.FromKnownColor(KnownColor.Control);
+            styleReadOnly.SelectionBackColor = Color.FromKnownColor(KnownColor.Control);
             for (index = 0; index < 6; index++)
             {
                 for (int i = 0; i < length; i++)
@@ -1003,36 +995,35 @@ namespace Consol
                     if (type == 0)
                     {
                         DataGrid[index + 1, i] = new DataGridViewTextBoxCell();
-                        Color color6 = DataGrid.DefaultCellStyle.SelectionBackColor;
-                        DataGrid[index + 1, i].Style.SelectionBackColor = color6;
+                        DataGrid[index + 1, i].Style.SelectionBackColor = DataGrid.DefaultCellStyle.SelectionBackColor;
                         ((DataGridViewTextBoxCell) DataGrid[index + 1, i]).MaxInputLength = 3;
                         DataGrid[index + 1, i].Value = "";
                     }
                     else if (type == 4)
                     {
                         DataGrid[index + 1, i] = new DataGridViewTextBoxCell();
-                        DataGrid[index + 1, i].Style = style5;
+                        DataGrid[index + 1, i].Style = styleTNum;
                         ((DataGridViewTextBoxCell) DataGrid[index + 1, i]).MaxInputLength = 4;
                         DataGrid[index + 1, i].Value = "";
                     }
                     else if (type == 2)
                     {
                         DataGrid[index + 1, i] = new DataGridViewCheckBoxCell();
-                        DataGrid[index + 1, i].Style = style4;
+                        DataGrid[index + 1, i].Style = styleCheck;
                         DataGrid[index + 1, i].Value = false;
                     }
                     else if (type == 1)
                     {
                         DataGrid[index + 1, i] = new DataGridViewComboBoxCell();
-                        DataGrid[index + 1, i].Style = style3;
+                        DataGrid[index + 1, i].Style = styleCombo;
                         ((DataGridViewComboBoxCell) DataGrid[index + 1, i]).DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
-                        ((DataGridViewComboBoxCell) DataGrid[index + 1, i]).Items.AddRange((object[]) TabDim[i].Items);
+                        ((DataGridViewComboBoxCell) DataGrid[index + 1, i]).Items.AddRange(TabDim[i].Items);
                         DataGrid[index + 1, i].Value = TabDim[i].Items[0];
                     }
                     else if (type == 5)
                     {
                         DataGrid[index + 1, i] = new DataGridViewTextBoxCell();
-                        DataGrid[index + 1, i].Style = style2;
+                        DataGrid[index + 1, i].Style = styleReadOnly;
                         DataGrid[index + 1, i].Value = "";
                         DataGrid[index + 1, i].ReadOnly = true;
                         DataGrid[index + 1, i].Tag = TabDim[i].Tag;
@@ -1072,7 +1063,7 @@ namespace Consol
 
         public void ExternalTables_CellEndEdit(ExtTab_Class[] TabDim, DataGridView DataGrid, DataGridViewCellEventArgs e)
         {
-            int num;
+            int Data;
             Form1 pForm = (Form1) this.pForm;
             if (e.ColumnIndex == 0)
             {
@@ -1081,22 +1072,22 @@ namespace Consol
             string str = Convert.ToString(DataGrid[e.ColumnIndex, e.RowIndex].Value);
             if (string.IsNullOrEmpty(str))
             {
-                num = 0;
+                Data = 0;
             }
             else
             {
                 try
                 {
-                    num = Convert.ToInt32(DataGrid[e.ColumnIndex, e.RowIndex].Value);
+                    Data = Convert.ToInt32(DataGrid[e.ColumnIndex, e.RowIndex].Value);
                 }
                 catch (Exception)
                 {
-                    num = -1;
+                    Data = -1;
                 }
             }
             if (e.ColumnIndex >= 1)
             {
-                TabDim[e.RowIndex].ChangeFunc(pForm.ExtBase + ((e.ColumnIndex - 1) * 0x100) + TabDim[e.RowIndex].Disp, num, TabDim[e.RowIndex], DataGrid[e.ColumnIndex, e.RowIndex]);
+                TabDim[e.RowIndex].ChangeFunc(pForm.ExtBase + ((e.ColumnIndex - 1) * 0x100) + TabDim[e.RowIndex].Disp, Data, TabDim[e.RowIndex], DataGrid[e.ColumnIndex, e.RowIndex]);
             }
         }
 
@@ -1677,10 +1668,10 @@ namespace Consol
         {
             string str = "";
             Form1 pForm = (Form1) this.pForm;
-            int num = pForm.ExtBase + ((Cell.ColumnIndex - 1) * 0x100) + TabEntry.Disp;
+            int Adr = pForm.ExtBase + ((Cell.ColumnIndex - 1) * 0x100) + TabEntry.Disp;
             for (int i = 0; i < 4; i++)
             {
-                byte code = pForm.WriteMemDump[num + i];
+                byte code = pForm.WriteMemDump[Adr + i];
                 if ((code == 0) || (code == 0xff))
                 {
                     break;
@@ -1726,8 +1717,8 @@ namespace Consol
             else
             {
                 int length = str.Length;
-                int num3 = 0;
-                while (num3 < length)
+                int i = 0;
+                while (i < length)
                 {
                     if ((str[index] >= '0') && (str[index] <= '9'))
                     {
@@ -1755,7 +1746,7 @@ namespace Consol
                     {
                         str = str.Remove(index, 1);
                     }
-                    num3++;
+                    i++;
                 }
                 while (index < 4)
                 {
@@ -1824,13 +1815,13 @@ namespace Consol
             pForm.WriteMemDump[Adr] = (byte) Data;
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool e)
+        protected override void Dispose(bool disposing)
         {
-            if (e)
+            if (disposing)
             {
                 try
                 {
-                    this.wt();
+                    this.DisposeComponents();
                 }
                 finally
                 {

@@ -380,79 +380,79 @@ namespace Consol
         // Пользователь не может писать более 32 букв/цифр, поэтому пишем либо 32, либо оставляем FF/0.
         private void dataGridViewCommon_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            int NotebookRow;
+            int Pos;
             string temp = null;
-            int MemDumcord;
+            int CellAdr;
 
             // определим номер ячейки по номеру строки, учтем отступы начала записной книжки
             // ячейка 0 = 6020h
             Form1 pForm = (Form1)this.pForm;
             pForm.InvalidateNotebookDependedTabs();
-            MemDumcord = 0x6020 + (e.RowIndex * 32);
-            NotebookRow = 0;
+            CellAdr = 0x6020 + (e.RowIndex * 32);
+            Pos = 0;
             temp = (string)dataGridViewCommon.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
 
             // если значение пустое, то записываем FF
             if (String.IsNullOrEmpty(temp) == true)
             {
-                while (NotebookRow < 32)
+                while (Pos < 32)
                 {
-                    pForm.WriteMemDump[MemDumcord + NotebookRow] = 0xff;
-                    NotebookRow++;
+                    pForm.WriteMemDump[CellAdr + Pos] = 0xff;
+                    Pos++;
                 }
             }
             else
             {
                 // вводим числовые или буквы
                 temp = temp.ToUpper();
-                for (NotebookRow = 0; NotebookRow < temp.Length; )
+                for (Pos = 0; Pos < temp.Length; )
                 {
-                    if ((temp[NotebookRow] >= '0') && (temp[NotebookRow] <= '9'))
+                    if ((temp[Pos] >= '0') && (temp[Pos] <= '9'))
                     {
-                        if (temp[NotebookRow] == 0x30) //  0
-                            pForm.WriteMemDump[MemDumcord + NotebookRow] = 0x0A;
+                        if (temp[Pos] == 0x30) //  0
+                            pForm.WriteMemDump[CellAdr + Pos] = 0x0A;
                         else
-                            pForm.WriteMemDump[MemDumcord + NotebookRow] = (byte)(temp[NotebookRow] - 0x30);
-                        pForm.MemDump[MemDumcord + NotebookRow] = 0x00;
-                        pForm.MemValMask[MemDumcord + NotebookRow] = true;
-                        NotebookRow++;
+                            pForm.WriteMemDump[CellAdr + Pos] = (byte)(temp[Pos] - 0x30);
+                        pForm.MemDump[CellAdr + Pos] = 0x00;
+                        pForm.MemValMask[CellAdr + Pos] = true;
+                        Pos++;
                     }
-                    else if ((temp[NotebookRow] == 0x50) // P
-                        || (temp[NotebookRow] == 0x54) // T
-                        || (temp[NotebookRow] == 0x46)) // F
+                    else if ((temp[Pos] == 0x50) // P
+                        || (temp[Pos] == 0x54) // T
+                        || (temp[Pos] == 0x46)) // F
                     {
-                        pForm.WriteMemDump[MemDumcord + NotebookRow] = (byte)temp[NotebookRow];
-                        pForm.MemDump[MemDumcord + NotebookRow] = 0x00;
-                        pForm.MemValMask[MemDumcord + NotebookRow] = true;
-                        NotebookRow++;
+                        pForm.WriteMemDump[CellAdr + Pos] = (byte)temp[Pos];
+                        pForm.MemDump[CellAdr + Pos] = 0x00;
+                        pForm.MemValMask[CellAdr + Pos] = true;
+                        Pos++;
                     }
-                    else if (temp[NotebookRow] == '*')
+                    else if (temp[Pos] == '*')
                     {
-                        pForm.WriteMemDump[MemDumcord + NotebookRow] = 0x0B;
-                        pForm.MemDump[MemDumcord + NotebookRow] = 0x00;
-                        pForm.MemValMask[MemDumcord + NotebookRow] = true;
-                        NotebookRow++;
+                        pForm.WriteMemDump[CellAdr + Pos] = 0x0B;
+                        pForm.MemDump[CellAdr + Pos] = 0x00;
+                        pForm.MemValMask[CellAdr + Pos] = true;
+                        Pos++;
                     }
-                    else if (temp[NotebookRow] == '#')
+                    else if (temp[Pos] == '#')
                     {
-                        pForm.WriteMemDump[MemDumcord + NotebookRow] = 0x0C;
-                        pForm.MemDump[MemDumcord + NotebookRow] = 0x00;
-                        pForm.MemValMask[MemDumcord + NotebookRow] = true;
-                        NotebookRow++;
+                        pForm.WriteMemDump[CellAdr + Pos] = 0x0C;
+                        pForm.MemDump[CellAdr + Pos] = 0x00;
+                        pForm.MemValMask[CellAdr + Pos] = true;
+                        Pos++;
                     }
                     // мусор - удаляем
                     else
                     {
-                        temp = temp.Remove(NotebookRow, 1);
+                        temp = temp.Remove(Pos, 1);
                     }
                 }
                 // записываем FF в конец ячейки
-                while (NotebookRow < 32)
+                while (Pos < 32)
                 {
-                    pForm.WriteMemDump[MemDumcord + NotebookRow] = 0xFF;
-                    pForm.MemDump[MemDumcord + NotebookRow] = 0x00;
-                    pForm.MemValMask[MemDumcord + NotebookRow] = true;
-                    NotebookRow++;
+                    pForm.WriteMemDump[CellAdr + Pos] = 0xFF;
+                    pForm.MemDump[CellAdr + Pos] = 0x00;
+                    pForm.MemValMask[CellAdr + Pos] = true;
+                    Pos++;
                 }
                 // выводим чистую строку в поле
                 dataGridViewCommon.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = temp;
@@ -505,14 +505,11 @@ namespace Consol
             int Max = pForm.AbTabNum[pForm.NumIntLines - 1];
             if (Max < Min)
                 Max = Min;
-            Decimal Minimal = (Decimal)Min;
-            numericUpDownPersonal.Minimum = Minimal;
+            numericUpDownPersonal.Minimum = Min;
             fAbNumSkipValidate = true;
-            Decimal Maximal = (Decimal)Max;
-            numericUpDownPersonal.Maximum = Maximal;
+            numericUpDownPersonal.Maximum = Max;
             fAbNumSkipValidate = true;
-            Decimal Val = (Decimal)pForm.AbTabNum[0];
-            numericUpDownPersonal.Value = Val;
+            numericUpDownPersonal.Value = pForm.AbTabNum[0];
             AbNumIndex = 0;
             AbNumPrevValue = pForm.AbTabNum[0];
             // разрешаем проверку по индексу
@@ -565,24 +562,24 @@ namespace Consol
         // условий, возникших при нажатии на кнопку 
         private void Func_Personal_Build2()
         {
-            int scratch;
-            int temp;
+            int Row;
+            int Cell;
             Form1 pForm = (Form1)this.pForm;
             int Port = pForm.AbTabPort[AbNumIndex];
 
-            for (scratch = 0; scratch < 9; scratch++)
+            for (Row = 0; Row < 9; Row++)
             {
                 // номер ячейки в записной книжке
-                temp = pForm.WriteMemDump[(Port * 256) + 0xC0 + scratch];
+                Cell = pForm.WriteMemDump[(Port * 256) + 0xC0 + Row];
                 // индивидуальные номера прописываются при нажатии
-                switch (temp)
+                switch (Cell)
                 {
                     case 0x00:
                     case 0xff:
                         break;
                     default:
                         {
-                            pForm.SetReadRange(((temp - 1) * 32) + 0x4020, 32);
+                            pForm.SetReadRange(((Cell - 1) * 32) + 0x4020, 32);
                         }
                         break;
                 }
@@ -595,7 +592,7 @@ namespace Consol
         private void Func_Personal_Draw()
         {
             byte temp;
-            int scratch;
+            int Row;
             int Entry;
             string sTemp = null;
             Form1 pForm = (Form1)this.pForm;
@@ -603,9 +600,9 @@ namespace Consol
             int Cell = 0;
             
             // заполняем данные
-            for (scratch = 0; scratch < 9; scratch++)
+            for (Row = 0; Row < 9; Row++)
             {
-                Entry = pForm.WriteMemDump[(Port * 256) + 0xC0 + scratch];
+                Entry = pForm.WriteMemDump[(Port * 256) + 0xC0 + Row];
                 sTemp = "";
                 // важная разница между пустой и любой другими ячейками
                 // следим, что пустой ячейки не может быть раньше неиспользуемых ячеек
@@ -639,19 +636,17 @@ namespace Consol
                             break;
                     }
                 }
-                dataGridViewPersonal[1, scratch].Value = sTemp;
-                dataGridViewPersonal[1, scratch].ReadOnly = false;
-                Color gray = Color.FromKnownColor(KnownColor.White);
-                dataGridViewPersonal[1, scratch].Style.BackColor = gray;
+                dataGridViewPersonal[1, Row].Value = sTemp;
+                dataGridViewPersonal[1, Row].ReadOnly = false;
+                dataGridViewPersonal[1, Row].Style.BackColor = Color.FromKnownColor(KnownColor.White);
                 if (String.IsNullOrEmpty(sTemp) == true)
                 {
                     Cell++;
 
                     if (Cell > INotebookFree)
                     {
-                        dataGridViewPersonal[1, scratch].ReadOnly = true;
-                        gray = Color.FromKnownColor(KnownColor.Control);
-                        dataGridViewPersonal[1, scratch].Style.BackColor = gray;
+                        dataGridViewPersonal[1, Row].ReadOnly = true;
+                        dataGridViewPersonal[1, Row].Style.BackColor = Color.FromKnownColor(KnownColor.Control);
                     }
                 }
             }
@@ -670,7 +665,7 @@ namespace Consol
                 return;
             }
 
-            int Port;
+            int AbNum;
             bool fFind = false;
             int NewVal = Convert.ToInt32(numericUpDownPersonal.Value);
             // поиск идеентичного значения в таблице.
@@ -688,24 +683,20 @@ namespace Consol
             // и допиливаем до начала-конца-начала
             if (!(fFind))
             {
-                Decimal Return;
-                Decimal temp = numericUpDownPersonal.Value;
-                if (AbNumPrevValue < temp)
+                if (AbNumPrevValue < numericUpDownPersonal.Value)
                     AbNumIndex++;
                 else
                     AbNumIndex--;
 
-                Port = pForm.AbTabNum[AbNumIndex];
-                if (NewVal != Port)
+                AbNum = pForm.AbTabNum[AbNumIndex];
+                if (NewVal != AbNum)
                 {
                     fAbNumSkipValidate = true;      // разрешаем пропуск загрузки данных
-                    Return = (Decimal)Port;
-                    numericUpDownPersonal.Value = Return;
+                    numericUpDownPersonal.Value = AbNum;
                 }
             }
             // перезапишем новые значения цикла
-            Decimal m = numericUpDownPersonal.Value;
-            AbNumPrevValue = Convert.ToInt32(m);
+            AbNumPrevValue = Convert.ToInt32(numericUpDownPersonal.Value);
             
             Personal_Build();
             dataGridViewPersonal.CurrentCell = dataGridViewPersonal[0, 0];
@@ -713,13 +704,13 @@ namespace Consol
         // проверки переполнения ячейки и разрешенных символов
         private void dataGridViewPersonal_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            int NotebookRow;
+            int Pos;
             Form1 pForm = (Form1)this.pForm;
-            NotebookRow = 0;
+            Pos = 0;
             // вычислим какой абонент используется
             int Port = pForm.AbTabPort[AbNumIndex];
             int Cell = pForm.WriteMemDump[(Port * 256) + 0xC0 + e.RowIndex];
-            int MemDumcord = ((Cell - 1) * 32) + 16416;                                 // поправка на 4020h
+            int CellAdr = ((Cell - 1) * 32) + 0x4020;                                 // поправка на 4020h
 
             string temp = (string)dataGridViewPersonal[e.ColumnIndex, e.RowIndex].Value;
             // проверим что ужасного ввел пользователь
@@ -741,7 +732,7 @@ namespace Consol
                 
                 for (int i = 0; i < 32; i++)
                 {
-                    pForm.WriteMemDump[MemDumcord + i] = 0xff;
+                    pForm.WriteMemDump[CellAdr + i] = 0xff;
                 }
                 pForm.WriteMemDump[(Port * 256) + 0xC0 + e.RowIndex] = 0xff;
                 INotebookFree++;
@@ -757,8 +748,8 @@ namespace Consol
                     int i;
                     for (i = 0; i < 250; i++)
                     {
-                        MemDumcord = (i * 32) + 0x4020;
-                        if (!CheckValidEntry(pForm.WriteMemDump[MemDumcord]))
+                        CellAdr = (i * 32) + 0x4020;
+                        if (!CheckValidEntry(pForm.WriteMemDump[CellAdr]))
                             break;
                     }
                     Cell = i + 1;
@@ -767,55 +758,55 @@ namespace Consol
                 }
                 // вводим числовые или буквы
                 temp = temp.ToUpper();
-                for (NotebookRow = 0; NotebookRow < temp.Length; )
+                for (Pos = 0; Pos < temp.Length; )
                 {
-                    MemDumcord = ((Cell - 1) * 32) + 16416;                             // поправка на 4020h
-                    if ((temp[NotebookRow] >= '0') && (temp[NotebookRow] <= '9'))
+                    CellAdr = ((Cell - 1) * 32) + 0x4020;                             // поправка на 4020h
+                    if ((temp[Pos] >= '0') && (temp[Pos] <= '9'))
                     {
-                        if (temp[NotebookRow] == 0x30) //  0
-                            pForm.WriteMemDump[MemDumcord + NotebookRow] = 0x0A;
+                        if (temp[Pos] == 0x30) //  0
+                            pForm.WriteMemDump[CellAdr + Pos] = 0x0A;
                         else
-                            pForm.WriteMemDump[MemDumcord + NotebookRow] = (byte)(temp[NotebookRow] - 0x30);
-                        pForm.MemDump[MemDumcord + NotebookRow] = 0x00;
-                        pForm.MemValMask[MemDumcord + NotebookRow] = true;
-                        NotebookRow++;
+                            pForm.WriteMemDump[CellAdr + Pos] = (byte)(temp[Pos] - 0x30);
+                        pForm.MemDump[CellAdr + Pos] = 0x00;
+                        pForm.MemValMask[CellAdr + Pos] = true;
+                        Pos++;
                     }
-                    else if ((temp[NotebookRow] == 0x50) // P
-                             || (temp[NotebookRow] == 0x54) // T
-                             || (temp[NotebookRow] == 0x46)) // F
+                    else if ((temp[Pos] == 0x50) // P
+                             || (temp[Pos] == 0x54) // T
+                             || (temp[Pos] == 0x46)) // F
                     {
-                        pForm.WriteMemDump[MemDumcord + NotebookRow] = (byte)temp[NotebookRow];
-                        pForm.MemDump[MemDumcord + NotebookRow] = 0x00;
-                        pForm.MemValMask[MemDumcord + NotebookRow] = true;
-                        NotebookRow++;
+                        pForm.WriteMemDump[CellAdr + Pos] = (byte)temp[Pos];
+                        pForm.MemDump[CellAdr + Pos] = 0x00;
+                        pForm.MemValMask[CellAdr + Pos] = true;
+                        Pos++;
                     }
-                    else if (temp[NotebookRow] == '*')
+                    else if (temp[Pos] == '*')
                     {
-                        pForm.WriteMemDump[MemDumcord + NotebookRow] = 0x0B;
-                        pForm.MemDump[MemDumcord + NotebookRow] = 0x00;
-                        pForm.MemValMask[MemDumcord + NotebookRow] = true;
-                        NotebookRow++;
+                        pForm.WriteMemDump[CellAdr + Pos] = 0x0B;
+                        pForm.MemDump[CellAdr + Pos] = 0x00;
+                        pForm.MemValMask[CellAdr + Pos] = true;
+                        Pos++;
                     }
-                    else if (temp[NotebookRow] == '#')
+                    else if (temp[Pos] == '#')
                     {
-                        pForm.WriteMemDump[MemDumcord + NotebookRow] = 0x0C;
-                        pForm.MemDump[MemDumcord + NotebookRow] = 0x00;
-                        pForm.MemValMask[MemDumcord + NotebookRow] = true;
-                        NotebookRow++;
+                        pForm.WriteMemDump[CellAdr + Pos] = 0x0C;
+                        pForm.MemDump[CellAdr + Pos] = 0x00;
+                        pForm.MemValMask[CellAdr + Pos] = true;
+                        Pos++;
                     }
                     // мусор - удаляем
                     else
                     {
-                        temp = temp.Remove(NotebookRow, 1);
+                        temp = temp.Remove(Pos, 1);
                     }
                 }
                 // записываем FF в конец ячейки
-                while (NotebookRow < 32)
+                while (Pos < 32)
                 {
-                    pForm.WriteMemDump[MemDumcord + NotebookRow] = 0xFF;
-                    pForm.MemDump[MemDumcord + NotebookRow] = 0x00;
-                    pForm.MemValMask[MemDumcord + NotebookRow] = true;
-                    NotebookRow++;
+                    pForm.WriteMemDump[CellAdr + Pos] = 0xFF;
+                    pForm.MemDump[CellAdr + Pos] = 0x00;
+                    pForm.MemValMask[CellAdr + Pos] = true;
+                    Pos++;
                 }
                 // выводим чистую строку в поле
                 dataGridViewPersonal[e.ColumnIndex, e.RowIndex].Value = temp;

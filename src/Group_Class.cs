@@ -50,58 +50,44 @@ namespace Consol
         //Извещение работы с таблицей
         private void dataGridViewExtCallNote_Enter(object sender, EventArgs e)
         {
-            Color selectionBackColor;
-            Color selectionForeColor;
-
-            selectionBackColor = dataGridViewExtCallNote.DefaultCellStyle.SelectionBackColor;
-            dataGridViewExtCallNote[0, 0].Style.SelectionBackColor = selectionBackColor;
-
-            selectionForeColor = dataGridViewExtCallNote.DefaultCellStyle.SelectionForeColor;
-            dataGridViewExtCallNote[0, 0].Style.SelectionForeColor = selectionForeColor;
+            dataGridViewExtCallNote[0, 0].Style.SelectionBackColor = dataGridViewExtCallNote.DefaultCellStyle.SelectionBackColor;
+            dataGridViewExtCallNote[0, 0].Style.SelectionForeColor = dataGridViewExtCallNote.DefaultCellStyle.SelectionForeColor;
         }
 
         //Извещение работы с таблицей
         private void dataGridViewExtCallNote_Leave(object sender, EventArgs e)
         {
-            Color selectionBackColor;
-            Color selectionForeColor;
-
-            selectionBackColor = Color.FromKnownColor(KnownColor.Window);
-            dataGridViewExtCallNote[0, 0].Style.SelectionBackColor = selectionBackColor;
-
-            selectionForeColor = Color.FromKnownColor(KnownColor.WindowText);
-            dataGridViewExtCallNote[0, 0].Style.SelectionForeColor = selectionForeColor;
+            dataGridViewExtCallNote[0, 0].Style.SelectionBackColor = Color.FromKnownColor(KnownColor.Window);
+            dataGridViewExtCallNote[0, 0].Style.SelectionForeColor = Color.FromKnownColor(KnownColor.WindowText);
         }
 
         //Сброс номеров
         public void Group_ResetNums()
         {
             int num = 1;
-            Form1 f1 = null;
-
-            f1 = (Form1)pForm;
+            Form1 f1 = (Form1)pForm;
 
             fNUDExtCall_SkipValidate = true;
-            numericUpDownExtCall.Value = (decimal)num;
+            numericUpDownExtCall.Value = num;
             fNUDExtCall_SkipValidate = false;
 
             fNUDTownGroup_SkipValidate = true;
-            numericUpDownTownGroup.Value = (decimal)num;
+            numericUpDownTownGroup.Value = num;
             fNUDTownGroup_SkipValidate = false;
             fNUDTownRoute_SkipValidate = true;
-            numericUpDownTownRoute.Value = (decimal)num;
+            numericUpDownTownRoute.Value = num;
             fNUDTownRoute_SkipValidate = false;
             fNUDTownControl_SkipValidate = true;
-            numericUpDownTownControl.Value = (decimal)num;
+            numericUpDownTownControl.Value = num;
             fNUDTownControl_SkipValidate = false;
 
             fNUDExtCommon_SkipValidate = true;
-            numericUpDownExtCommon.Value = (decimal)num;
+            numericUpDownExtCommon.Value = num;
             fNUDExtCommon_SkipValidate = true;
             
             if (f1.NumExtLines > 0)
             {
-                numericUpDownExtCommon.Maximum = (decimal)f1.NumExtLines;
+                numericUpDownExtCommon.Maximum = f1.NumExtLines;
             }
             fNUDExtCommon_SkipValidate = false;
             
@@ -130,9 +116,8 @@ namespace Consol
 
         public void ExtCall_Build()
         {
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             if (!Group_ValidDim[0])
             {
                 Group_ValidDim[0] = true;
@@ -151,9 +136,8 @@ namespace Consol
 
         public void Func_ExtCall_Build()
         {
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             f1.BuildAbTable();
 
             dataGridViewExtCall.CurrentCell = dataGridViewExtCall[0, 0];
@@ -165,9 +149,8 @@ namespace Consol
         public void ExtCallTab_Build()
         {
             int Value;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             Value = Convert.ToInt32(numericUpDownExtCall.Value) - 1;
             f1.SetReadRange(Value * 0x40 + 0x3100, 0x40);
             f1.SetReadRange(Value * 4 + 0x3540, 4);
@@ -180,9 +163,8 @@ namespace Consol
         {
             int Value;
             int Num;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             Value = Convert.ToInt32(numericUpDownExtCall.Value) - 1;
             Num = f1.WriteMemDump[Value + 0x3500];
             if ((Num >= 1) && (Num <= 99))
@@ -201,10 +183,8 @@ namespace Consol
             int Num;
             int Value;
             string Text;
-            Color c;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             Value = Convert.ToInt32(numericUpDownExtCall.Value) - 1;
             //Строки с кодами вызова и временем
             for (k = 0; k < 4; k++)
@@ -221,8 +201,7 @@ namespace Consol
                         Text = f1.AbPortToNum[Num - 1].ToString();
                         dataGridViewExtCall[i + 2, k].Value = Text;
                         dataGridViewExtCall[i + 2, k].ReadOnly = false;
-                        c = dataGridViewExtCall.DefaultCellStyle.BackColor;
-                        dataGridViewExtCall[i + 2, k].Style.BackColor = c;
+                        dataGridViewExtCall[i + 2, k].Style.BackColor = dataGridViewExtCall.DefaultCellStyle.BackColor;
                     }
                     else
                     {
@@ -233,16 +212,14 @@ namespace Consol
                 {
                     dataGridViewExtCall[i + 2, k].Value = "";
                     dataGridViewExtCall[i + 2, k].ReadOnly = false;
-                    c = dataGridViewExtCall.DefaultCellStyle.BackColor;
-                    dataGridViewExtCall[i + 2, k].Style.BackColor = c;
+                    dataGridViewExtCall[i + 2, k].Style.BackColor = dataGridViewExtCall.DefaultCellStyle.BackColor;
                     i++;
                 }
                 for ( ; i < 16;i++)
                 {
                     dataGridViewExtCall[i + 2, k].Value = "";
                     dataGridViewExtCall[i + 2, k].ReadOnly = true;
-                    c = Color.FromKnownColor(KnownColor.Control);
-                    dataGridViewExtCall[i + 2, k].Style.BackColor = c;
+                    dataGridViewExtCall[i + 2, k].Style.BackColor = Color.FromKnownColor(KnownColor.Control);
                 }
             }
             //Заполняем извещения
@@ -258,10 +235,8 @@ namespace Consol
                 dataGridViewExtCallNote[1, 0].Value = "";
             }
             //Иначе, выводим без выделения (как в проводнике)
-            c = Color.FromKnownColor(KnownColor.Window);
-            dataGridViewExtCallNote[0, 0].Style.SelectionBackColor = c;
-            c = Color.FromKnownColor(KnownColor.WindowText);
-            dataGridViewExtCallNote[0, 0].Style.SelectionForeColor = c;
+            dataGridViewExtCallNote[0, 0].Style.SelectionBackColor = Color.FromKnownColor(KnownColor.Window);
+            dataGridViewExtCallNote[0, 0].Style.SelectionForeColor = Color.FromKnownColor(KnownColor.WindowText);
 
             groupBoxExtCall.Visible = true;
 
@@ -296,9 +271,7 @@ namespace Consol
             dataGridViewTownRoute.RowCount = 15;
             dataGridViewTownRoute[0, 14].Value = "Остальные коды";
             dataGridViewTownRoute[0, 14].ReadOnly = true;
-            Color c;
-            c = Color.FromKnownColor(KnownColor.ControlLight);
-            dataGridViewTownRoute[0, 14].Style.BackColor = c;
+            dataGridViewTownRoute[0, 14].Style.BackColor = Color.FromKnownColor(KnownColor.ControlLight);
 
             //Таблица контроля набора, разрешения
             dataGridViewTownAllow.RowCount = 1;
@@ -310,9 +283,8 @@ namespace Consol
         public void Town_Build()
         {
             int i;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             if (!Group_ValidDim[1])
             {
                 Group_ValidDim[1] = true;
@@ -330,9 +302,8 @@ namespace Consol
         }
         public void Func_Town_Build()
         {
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             f1.BuildExtTable();
 
             dataGridViewTownGroup.CurrentCell = dataGridViewTownGroup[0, 0];
@@ -350,9 +321,8 @@ namespace Consol
         public void TownGroupTab_Build()
         {
             int Value;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             Value = Convert.ToInt32(numericUpDownTownGroup.Value) - 1;
 
             //Выход в город, направления выхода
@@ -370,9 +340,8 @@ namespace Consol
             int Value;
             string Text;
             string Tip;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             Value = Convert.ToInt32(numericUpDownTownGroup.Value) - 1;
             
             //Направления выхода
@@ -445,9 +414,7 @@ namespace Consol
             int PCell;
             int Num;
             string Text;
-            Form1 f1 = null;
-
-            f1 = (Form1)pForm;
+            Form1 f1 = (Form1)pForm;
 
             fRunRouteTab_Build = false;
 
@@ -469,10 +436,8 @@ namespace Consol
             int i;
             int Value;
             int PCell;
-            int Num, k;
-            Form1 f1 = null;
-
-            f1 = (Form1)pForm;
+            int Num;
+            Form1 f1 = (Form1)pForm;
 
             Value = Convert.ToInt32(numericUpDownTownGroup.Value) - 1;
             PCell = Convert.ToInt32(numericUpDownTownRoute.Value) - 1;
@@ -498,9 +463,8 @@ namespace Consol
             int Value;
             int PCell;
             string Text;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             Value = Convert.ToInt32(numericUpDownTownGroup.Value) - 1;
             PCell = Convert.ToInt32(numericUpDownTownRoute.Value) - 1;
             for (i = 0; i < 15; i++)
@@ -541,9 +505,7 @@ namespace Consol
             int Value;
             int Num;
             string Text;
-            Form1 f1 = null;
-
-            f1 = (Form1)pForm;
+            Form1 f1 = (Form1)pForm;
 
             fRunControlTab_Build = false;
 
@@ -568,9 +530,7 @@ namespace Consol
             int Num;
             string Text;
             string Tip;
-            Form1 f1 = null;
-
-            f1 = (Form1)pForm;
+            Form1 f1 = (Form1)pForm;
 
             Value = Convert.ToInt32(numericUpDownTownGroup.Value) - 1;
             PCell = Convert.ToInt32(numericUpDownTownControl.Value) - 1;
@@ -626,9 +586,8 @@ namespace Consol
         public void ExtCommon_Build()
         {
             int i;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             if (!Group_ValidDim[2])
             {
                 Group_ValidDim[2] = true;
@@ -652,9 +611,8 @@ namespace Consol
 
         public void Func_ExtCommon_Build()
         {
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             f1.BuildExtTable();
             f1.BuildAbTable();
 
@@ -667,9 +625,8 @@ namespace Consol
         public void ExtCommonTab_Build()
         {
             int Value;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             Value = Convert.ToInt32(numericUpDownExtCommon.Value) - 1;
 
             //Группы общего вызова
@@ -685,10 +642,8 @@ namespace Consol
             int Num;
             int Value;
             string Text;
-            Color c;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             Value = Convert.ToInt32(numericUpDownExtCommon.Value) - 1;
             labelExtCommonName.Text = f1.ExtNames[Value];
 
@@ -702,8 +657,7 @@ namespace Consol
                         Text = f1.AbPortToNum[Num - 1].ToString();
                         dataGridViewExtCommon[i + 1, k].Value = Text;
                         dataGridViewExtCommon[i + 1, k].ReadOnly = false;
-                        c = dataGridViewExtCommon.DefaultCellStyle.BackColor;
-                        dataGridViewExtCommon[i + 1, k].Style.BackColor = c;
+                        dataGridViewExtCommon[i + 1, k].Style.BackColor = dataGridViewExtCommon.DefaultCellStyle.BackColor;
                     }
                     else
                     {
@@ -714,16 +668,14 @@ namespace Consol
                 {
                     dataGridViewExtCommon[i + 1, k].Value = "";
                     dataGridViewExtCommon[i + 1, k].ReadOnly = false;
-                    c = dataGridViewExtCommon.DefaultCellStyle.BackColor;
-                    dataGridViewExtCommon[i + 1, k].Style.BackColor = c;
+                    dataGridViewExtCommon[i + 1, k].Style.BackColor = dataGridViewExtCommon.DefaultCellStyle.BackColor;
                     i++;
                 }
                 for (; i < 16;i++)
                 {
                     dataGridViewExtCommon[i + 1, k].Value = "";
                     dataGridViewExtCommon[i + 1, k].ReadOnly = true;
-                    c = Color.FromKnownColor(KnownColor.Control);
-                    dataGridViewExtCommon[i + 1, k].Style.BackColor = c;
+                    dataGridViewExtCommon[i + 1, k].Style.BackColor = Color.FromKnownColor(KnownColor.Control);
                 }
             }
 
@@ -751,9 +703,8 @@ namespace Consol
 
         public void IntCommon_Build()
         {
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             if (!Group_ValidDim[3])
             {
                 Group_ValidDim[3] = true;
@@ -773,9 +724,8 @@ namespace Consol
         public void Func_IntCommon_Build()
         {
             int Low, High, Num;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             f1.BuildAbTable();
 
             fNUDIntCommon_SkipValidate = true;
@@ -786,13 +736,13 @@ namespace Consol
             {
                 High = Low;
             }
-            numericUpDownIntCommon.Minimum = (decimal)Low;
+            numericUpDownIntCommon.Minimum = Low;
             fNUDIntCommon_SkipValidate = true;
-            numericUpDownIntCommon.Maximum = (decimal)High;
+            numericUpDownIntCommon.Maximum = High;
             fNUDIntCommon_SkipValidate = true;
 
             Num = f1.AbTabNum[0];
-            numericUpDownIntCommon.Value = (decimal)Num;
+            numericUpDownIntCommon.Value = Num;
             
             IntCommonAbIndex = 0;
             IntCommonAbPrevValue =  f1.AbTabNum[0];
@@ -808,9 +758,8 @@ namespace Consol
         public void IntCommonTab_Build()
         {
             int Port;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             Port = f1.AbTabPort[IntCommonAbIndex];
 
             f1.SetReadRange(Port * 256 + 0x80, 64);
@@ -824,10 +773,8 @@ namespace Consol
             int k;
             int Num, Port;
             string Text;
-            Color c;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             Port = f1.AbTabPort[IntCommonAbIndex];
             
             //Группы общего вызова
@@ -841,8 +788,7 @@ namespace Consol
                         Text = f1.AbPortToNum[Num - 1].ToString();
                         dataGridViewIntCommon[i + 1, k].Value = Text;
                         dataGridViewIntCommon[i + 1, k].ReadOnly = false;
-                        c = dataGridViewIntCommon.DefaultCellStyle.BackColor;
-                        dataGridViewIntCommon[i + 1, k].Style.BackColor = c;
+                        dataGridViewIntCommon[i + 1, k].Style.BackColor = dataGridViewIntCommon.DefaultCellStyle.BackColor;
                     }
                     else
                     {
@@ -853,16 +799,14 @@ namespace Consol
                 {
                     dataGridViewIntCommon[i + 1, k].Value = "";
                     dataGridViewIntCommon[i + 1, k].ReadOnly = false;
-                    c = dataGridViewIntCommon.DefaultCellStyle.BackColor;
-                    dataGridViewIntCommon[i + 1, k].Style.BackColor = c;
+                    dataGridViewIntCommon[i + 1, k].Style.BackColor = dataGridViewIntCommon.DefaultCellStyle.BackColor;
                     i++;
                 }
                 for (; i < 16;i++)
                 {
                     dataGridViewIntCommon[i + 1, k].Value = "";
                     dataGridViewIntCommon[i + 1, k].ReadOnly = true;
-                    c = Color.FromKnownColor(KnownColor.Control);
-                    dataGridViewIntCommon[i + 1, k].Style.BackColor = c;
+                    dataGridViewIntCommon[i + 1, k].Style.BackColor = Color.FromKnownColor(KnownColor.Control);
                 }
             }
 
@@ -890,9 +834,8 @@ namespace Consol
 
         public void InterCall_Build()
         {
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             if (!Group_ValidDim[4])
             {
                 Group_ValidDim[4] = true;
@@ -914,9 +857,8 @@ namespace Consol
 
         public void InterCallTab_Build()
         {
-            Form1 f1;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             f1.BuildAbTable();
 
             dataGridViewInterCall.CurrentCell = dataGridViewInterCall[0, 0];
@@ -931,10 +873,7 @@ namespace Consol
             int k;
             int Num;
             string Text;
-            Color c;
-            Form1 f1 = null;
-
-            f1 = (Form1)pForm;
+            Form1 f1 = (Form1)pForm;
 
             //Таблица перехвата
             for (k = 0; k < 16; k++)
@@ -947,8 +886,7 @@ namespace Consol
                         Text = f1.AbPortToNum[Num - 1].ToString();
                         dataGridViewInterCall[i + 1, k].Value = Text;
                         dataGridViewInterCall[i + 1, k].ReadOnly = false;
-                        c = dataGridViewInterCall.DefaultCellStyle.BackColor;
-                        dataGridViewInterCall[i + 1, k].Style.BackColor = c;
+                        dataGridViewInterCall[i + 1, k].Style.BackColor = dataGridViewInterCall.DefaultCellStyle.BackColor;
                     }
                     else
                     {
@@ -959,16 +897,14 @@ namespace Consol
                 {
                     dataGridViewInterCall[i + 1, k].Value = "";
                     dataGridViewInterCall[i + 1, k].ReadOnly = false;
-                    c = dataGridViewInterCall.DefaultCellStyle.BackColor;
-                    dataGridViewInterCall[i + 1, k].Style.BackColor = c;
+                    dataGridViewInterCall[i + 1, k].Style.BackColor = dataGridViewInterCall.DefaultCellStyle.BackColor;
                     i++;
                 }
                 for (; i < 16;i++)
                 {
                     dataGridViewInterCall[i + 1, k].Value = "";
                     dataGridViewInterCall[i + 1, k].ReadOnly = true;
-                    c = Color.FromKnownColor(KnownColor.Control);
-                    dataGridViewInterCall[i + 1, k].Style.BackColor = c;
+                    dataGridViewInterCall[i + 1, k].Style.BackColor = Color.FromKnownColor(KnownColor.Control);
                 }
             }
 
@@ -983,10 +919,9 @@ namespace Consol
             int i;
             string Str;
             string Tmp;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
             Tmp = null;
-            f1 = (Form1)pForm;
             if ((Val < 1) || (Val > 99))
             {
                 Tmp = "";
@@ -1046,10 +981,9 @@ namespace Consol
             byte UCode;
             int i;
             string Str;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
             
             Str = null;
-            f1 = (Form1)pForm;
             Str = "";
             for (i = 0; i < Len; i++)
             {
@@ -1089,9 +1023,8 @@ namespace Consol
         //Таблица распределения городских вызовов. Кнопка выхода
         private void dataGridViewExtCall_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             if (e.ColumnIndex == 0)
             {
                 f1.ShowHelp("#165");
@@ -1101,9 +1034,8 @@ namespace Consol
         //Таблица распределения городских вызовов, извещение. Кнопка выхода
         private void dataGridViewExtCallNote_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             if ((e.ColumnIndex == 0) && (e.RowIndex == 0))
             {
             }
@@ -1135,10 +1067,9 @@ namespace Consol
             int Num;
             int Value;
             string Text;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
             Text = null;
-            f1 = (Form1)pForm;
             Value = Convert.ToInt32(numericUpDownExtCall.Value) - 1;
 
             //При создании, в ячейке DataGridViewTextBoxCell, значение равно null
@@ -1179,9 +1110,8 @@ namespace Consol
             int Num, Port;
             int Value;
             string Text;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             Value = Convert.ToInt32(numericUpDownExtCall.Value) - 1;
 
             //При создании, в ячейке DataGridViewTextBoxCell, значение равно null
@@ -1264,9 +1194,7 @@ namespace Consol
         //Группы выхода. Кнопка вызова справки
         private void dataGridViewTownGroup_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            Form1 f1 = null;
-
-                f1 = (Form1)pForm;
+            Form1 f1 = (Form1)pForm;
 
                 if ((e.ColumnIndex == 0)
                 || ((e.ColumnIndex <= 6) && (e.RowIndex == -1)))
@@ -1303,10 +1231,10 @@ namespace Consol
             else
             {
                 fNUDTownRoute_SkipValidate = true;
-                numericUpDownTownRoute.Value = (decimal)Num;
+                numericUpDownTownRoute.Value = Num;
                 fNUDTownRoute_SkipValidate = false;
                 fNUDTownControl_SkipValidate = true;
-                numericUpDownTownControl.Value = (decimal)Num;
+                numericUpDownTownControl.Value = Num;
                 fNUDTownControl_SkipValidate = false;
 
                 dataGridViewTownGroup.CurrentCell = dataGridViewTownGroup[0, 0];
@@ -1325,9 +1253,8 @@ namespace Consol
         //Группы выхода. Кнопка вызова справки
         private void dataGridViewTownRoute_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-                f1 = (Form1)pForm;
                 if (e.RowIndex == -1)
                 {
                     if (e.ColumnIndex == 0)
@@ -1359,9 +1286,8 @@ namespace Consol
         //Контроль набора. Таблица разрешений. Кнопка вызова справки
         private void dataGridViewTownAllow_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-                f1 = (Form1)pForm;
                 if (e.RowIndex == -1)
                 {
                     if (e.ColumnIndex == 0)
@@ -1378,9 +1304,8 @@ namespace Consol
         //Контроль набора. Таблица контроля. Кнопка вызова справки
         private void dataGridViewTownControl_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-                f1 = (Form1)pForm;
                 if (e.RowIndex == -1)
                 {
                     f1.ShowHelp("#73 ");
@@ -1408,9 +1333,8 @@ namespace Consol
         {
             int Num, PCell;
             string Text;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             PCell = Convert.ToInt32(numericUpDownTownGroup.Value) - 1;
 
             if (e.ColumnIndex == 7)
@@ -1474,10 +1398,9 @@ namespace Consol
             int PCell;
             int Route;
             string Text;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
             Text = null;
-            f1 = (Form1)pForm;
 
             PCell = Convert.ToInt32(numericUpDownTownGroup.Value) - 1;
             Route = Convert.ToInt32(numericUpDownTownRoute.Value) - 1;
@@ -1576,9 +1499,8 @@ namespace Consol
             int Num;
             int PCell, Value;
             string Text;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             PCell = Convert.ToInt32(numericUpDownTownGroup.Value) - 1;
             Value = Convert.ToInt32(numericUpDownTownControl.Value) - 1;
 
@@ -1632,9 +1554,8 @@ namespace Consol
             int i, k, len;
             int Data;
             string Text;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             Text = null;
 
             PCell = Convert.ToInt32(numericUpDownTownGroup.Value) - 1;
@@ -1724,10 +1645,9 @@ namespace Consol
             int Value;
             int cp;
             string Text;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
             Text = null;
-            f1 = (Form1)pForm;
             Value = Convert.ToInt32(numericUpDownExtCommon.Value) - 1;
 
             //При создании, в ячейке DataGridViewTextBoxCell, значение равно null
@@ -1796,9 +1716,8 @@ namespace Consol
         //Общий вызов для линий
         private void dataGridViewExtCommon_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             if (e.ColumnIndex == 0)
             {
                 f1.ShowHelp("#164");
@@ -1816,12 +1735,9 @@ namespace Consol
         {
             int i;
             int Num;
-            bool flag;
-            decimal val;
-            Form1 f1 = null;
+            bool fFind;
+            Form1 f1 = (Form1)pForm;
 
-
-            f1 = (Form1)pForm;
             if (fNUDIntCommon_SkipValidate)
             {
                 fNUDIntCommon_SkipValidate = false;
@@ -1829,21 +1745,20 @@ namespace Consol
             else
             {
                 Num = Convert.ToInt32(numericUpDownIntCommon.Value);
-                flag = false;
+                fFind = false;
                 for (i = 0; i < f1.NumIntLines; i++)
                 {
                     if (Num == f1.AbTabNum[i])
                     {
                         IntCommonAbIndex = i;
-                        flag = true;
+                        fFind = true;
                         break;
                     }
                 }
 
-                if (!flag)
+                if (!fFind)
                 {
-                    val = numericUpDownIntCommon.Value;
-                    if ((decimal)IntCommonAbPrevValue < val)
+                    if (IntCommonAbPrevValue < numericUpDownIntCommon.Value)
                     {
                         IntCommonAbIndex++;
                     }
@@ -1852,14 +1767,13 @@ namespace Consol
                         IntCommonAbIndex--;
                     }
                     Num = f1.AbTabNum[IntCommonAbIndex];
-                    if (Num != val)
+                    if (Num != numericUpDownIntCommon.Value)
                     {
                         fNUDIntCommon_SkipValidate = true;
-                        numericUpDownIntCommon.Value = (decimal)Num;
+                        numericUpDownIntCommon.Value = Num;
                     }
                 }
-                val = numericUpDownIntCommon.Value;
-                IntCommonAbPrevValue = Convert.ToInt32(val);
+                IntCommonAbPrevValue = Convert.ToInt32(numericUpDownIntCommon.Value);
 
                 dataGridViewIntCommon.CurrentCell = dataGridViewIntCommon[0, 0];
                 dataGridViewIntCommon.FirstDisplayedCell = dataGridViewIntCommon.CurrentCell;
@@ -1875,9 +1789,8 @@ namespace Consol
             int Num, Port;
             int cp;
             string Text;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             Text = null;
 
             PCell = f1.AbTabPort[IntCommonAbIndex];
@@ -1948,9 +1861,8 @@ namespace Consol
         //Общий вызов для абонентов
         private void dataGridViewIntCommon_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             if (e.ColumnIndex == 0)
             {
                 f1.ShowHelp("#65 ");
@@ -1970,9 +1882,8 @@ namespace Consol
             int Num, Port;
             int cp;
             string Text;
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             Text = null;
             
             //При создании, в ячейке DataGridViewTextBoxCell, значение равно null
@@ -2041,9 +1952,8 @@ namespace Consol
         //Перехват вызовов
         private void dataGridViewInterCall_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            Form1 f1 = null;
+            Form1 f1 = (Form1)pForm;
 
-            f1 = (Form1)pForm;
             if (e.ColumnIndex == 0)
             {
                 f1.ShowHelp("#66 ");

@@ -69,7 +69,7 @@ namespace Consol
 			{
 				try
 				{
-					this.ReleaseComponents();
+					this.DisposeComponents();
 				}
 				finally
 				{
@@ -83,7 +83,7 @@ namespace Consol
 	}
 
 	
-		private void ReleaseComponents()
+		private void DisposeComponents()
 		{
 			if (this.components != null)
 			{

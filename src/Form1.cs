@@ -894,6 +894,10 @@ namespace Consol {
             while (backgroundWriter.IsBusy) {
                 Application.DoEvents();
             }
+            //чтение, начатое щелчком во время ожидания, по окончании само запустит запись
+            if (backgroundReader.IsBusy) {
+                return;
+            }
             fWriteAllMem = Mode;
             fWriteResult = true;
             SemWriteStop = false;

@@ -111,6 +111,30 @@ namespace Consol.Tests
         }
 
         [Fact]
+        public void ACategoryClickedWhileTheSpeedChangeWaits_OpensItsPage()
+        {
+            using (Station station = new Station(Settings.Make(speed: 2)))
+            using (Ui ui = new Ui())
+            using (Timer stuck = new Timer { Interval = 10000 })
+            {
+                station.Connect(ui);
+                ui.Tab(ui.Form.General.tabControlGeneral_Root, Ui.Get<TabPage>(ui.Form.General, "tabPageGeneral_Settings"));
+                // a click queued while the speed change stops the writer runs inside its wait for the writer's end
+                ui.Form.BeginInvoke((MethodInvoker)ui.Field<Button>("buttonNotebook").PerformClick);
+                // a writer left running beside the page's reading holds the reading's end for ever: stop it, and fail
+                stuck.Tick += (sender, e) => { stuck.Stop(); ui.Form.SemWriteStop = true; };
+                stuck.Start();
+                Ui.Get<ComboBox>(ui.Form.General, "comboBoxComSpeed").SelectedIndex = 3;
+                ui.Wait(() => ui.Form.Notebook.Parent != null);
+                Assert.True(stuck.Enabled);
+                ui.Form.WriteMemDump[53] = 4;
+                ui.Wait(() => station.Memory[53] == 4);
+                Assert.Equal(3, station.Memory[41]);
+                Assert.Empty(ui.Messages);
+            }
+        }
+
+        [Fact]
         public void GroupOpenedFirst_ReadsTheNumbers100To199_AndAcceptsOne()
         {
             byte[] memory = Settings.Make(extLines: 2, intLines: 16);

@@ -707,7 +707,7 @@ namespace Consol {
             FormActive();
         }
         private void ToolStripMenuItem_LoadFile_Click(object sender, EventArgs e) {
-            openFileDialog.InitialDirectory = Application.ExecutablePath;
+            openFileDialog.InitialDirectory = Application.StartupPath;
             if (openFileDialog.ShowDialog() == DialogResult.OK) {
                 StationDisconnect();
                 int _result;
@@ -718,6 +718,7 @@ namespace Consol {
                     MyStream.Close();
                 }
                 catch {
+                    MyStream?.Close();
                     MessageBox.Show("Ошибка чтения файла!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
@@ -926,12 +927,13 @@ namespace Consol {
                     MyStream.Close();
                 }
                 catch {
+                    MyStream?.Close();
                     MessageBox.Show("Ошибка записи в файл!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
         }
         private void ToolStripMenuItem_ATStoFile_Click(object sender, EventArgs e) {
-            saveFileDialog.InitialDirectory = Application.ExecutablePath;
+            saveFileDialog.InitialDirectory = Application.StartupPath;
             if (saveFileDialog.ShowDialog() != DialogResult.OK) {
                 return;
             }
@@ -959,6 +961,7 @@ namespace Consol {
                     MyStream.Close();
                 }
                 catch {
+                    MyStream?.Close();
                     MessageBox.Show("Ошибка записи в файл!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
@@ -987,7 +990,7 @@ namespace Consol {
             string MemModel = Encoding.ASCII.GetString(MemDump, 0, 8);
             string MemVersion = Encoding.ASCII.GetString(MemDump, 9, 7);
             string FileModel, FileVersion;
-            openFileDialog.InitialDirectory = Application.ExecutablePath;
+            openFileDialog.InitialDirectory = Application.StartupPath;
             if (openFileDialog.ShowDialog() == DialogResult.OK) {
                 try {
                     MyStream = openFileDialog.OpenFile();
@@ -1017,6 +1020,7 @@ namespace Consol {
                     MyStream.Close();
                 }
                 catch {
+                    MyStream?.Close();
                     MessageBox.Show("Ошибка чтения файла!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     StationDisconnect();
                     return;

@@ -951,7 +951,7 @@ namespace Consol
 				{
 					Value = -1;
 				}
-				if (Value == -1)
+				if (Value < 0)
 				{
 					j = 0;
 					int str_len = pinCode.Length;

@@ -42,6 +42,8 @@ namespace Consol.Tests
                 Assert.Equal("38400", Ui.Get<ComboBox>(general, "comboBoxComSpeed").Text);
                 Ui.Get<ComboBox>(general, "comboBoxFunctionMode").SelectedIndex = 2;
                 Ui.Get<TextBox>(general, "textBoxSpeakerCode").Text = "1*x#0";
+                Ui.Get<TextBox>(general, "textBoxProgramPass").Text = "-5";
+                Assert.Equal("5", Ui.Get<TextBox>(general, "textBoxProgramPass").Text);
                 Ui.Get<TextBox>(general, "textBoxProgramPass").Text = "55";
                 ui.Tab(general.tabControlGeneral_Root, Page(general, "tabPageGeneral_Music"));
                 Ui.Get<ListBox>(general, "listBoxMusic").SelectedIndex = 5;

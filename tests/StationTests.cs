@@ -195,7 +195,7 @@ namespace Consol.Tests
         }
 
         [Fact]
-        public void CopyStationToFile_WritesTheStationsMemory()
+        public void CopyStationToFile_WritesTheStationsMemory_OrSaysTheDiskIsFull()
         {
             byte[] memory = Settings.Make();
             for (int i = 0x4000; i < 0x8000; i++)
@@ -214,6 +214,12 @@ namespace Consol.Tests
                 ui.Idle();
                 Assert.False(ui.Form.pCopyDialog.Visible);
                 Assert.Equal(memory, System.IO.File.ReadAllBytes(path));
+
+                ui.Then(ui.FullDisk());
+                ui.Menu("ToolStripMenuItem_ATStoFile");
+                ui.Idle();
+                Assert.Equal("Ошибка записи в файл!", ui.Messages.Last());
+                Assert.False(ui.Form.MyStream.CanWrite);
             }
         }
 

@@ -149,6 +149,22 @@ namespace Consol.Tests
             Idle();
         }
 
+        // the save dialog answered with a file on a full disk: a link to /dev/full, where each write fails. Not a .set, which the
+        // dialog would list; and the dialog ended as its Save button ends it, but without the look that button takes into the
+        // file for its type, which keeps /dev/full open and the program's own open of it refused
+        public Action<Form> FullDisk()
+        {
+            FileDialog fd = Field<FileDialog>("saveFileDialog");
+            string path = Settings.TempPath(".full");
+            Process.Start("ln", "-s /dev/full " + path).WaitForExit();
+            return modal =>
+            {
+                fd.FileName = path;
+                typeof(FileDialog).GetMethod("CleanupOnClose", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fd, null);
+                modal.DialogResult = DialogResult.OK;
+            };
+        }
+
         public byte[] SaveFile()
         {
             string path = Settings.TempPath();
@@ -250,9 +266,9 @@ namespace Consol.Tests
         // the settings files of the test that runs, removed when its Ui is disposed
         static readonly List<string> paths = new List<string>();
 
-        public static string TempPath()
+        public static string TempPath(string extension = ".set")
         {
-            paths.Add(Path.Combine(Path.GetTempPath(), "consol-" + Guid.NewGuid().ToString("N") + ".set"));
+            paths.Add(Path.Combine(Path.GetTempPath(), "consol-" + Guid.NewGuid().ToString("N") + extension));
             return paths[paths.Count - 1];
         }
 

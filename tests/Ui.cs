@@ -149,13 +149,13 @@ namespace Consol.Tests
             Idle();
         }
 
-        // the save dialog answered with a file on a full disk: a link to /dev/full, where each write fails. Not a .set, which the
-        // dialog would list; and the dialog ended as its Save button ends it, but without the look that button takes into the
-        // file for its type, which keeps /dev/full open and the program's own open of it refused
+        // the save dialog answered with a file on a full disk: a link to /dev/full, where each write fails. The dialog is ended
+        // as its Save button ends it, but without the look that button takes into the file for its type, which keeps
+        // /dev/full open and the program's own open of it refused
         public Action<Form> FullDisk()
         {
             FileDialog fd = Field<FileDialog>("saveFileDialog");
-            string path = Settings.TempPath(".full");
+            string path = Settings.TempPath();
             Process.Start("ln", "-s /dev/full " + path).WaitForExit();
             return modal =>
             {
@@ -266,9 +266,9 @@ namespace Consol.Tests
         // the settings files of the test that runs, removed when its Ui is disposed
         static readonly List<string> paths = new List<string>();
 
-        public static string TempPath(string extension = ".set")
+        public static string TempPath()
         {
-            paths.Add(Path.Combine(Path.GetTempPath(), "consol-" + Guid.NewGuid().ToString("N") + extension));
+            paths.Add(Path.Combine(Path.GetTempPath(), "consol-" + Guid.NewGuid().ToString("N") + ".set"));
             return paths[paths.Count - 1];
         }
 
